@@ -1,8 +1,4 @@
-using CommonTools.ComponentModel.Win32.Types;
 using PerpetuumSoft.Instrumentation.Windows.Forms;
-using Scada;
-using SpeedGovernorConfiguration.Common;
-using SpeedGovernorConfiguration.Communication;
 using SpeedGovernorConfiguration.Properties;
 using System;
 using System.ComponentModel;

@@ -36,12 +36,6 @@ namespace SpeedGovernorConfiguration
             SMHSG100 = 4000
         };
 
-        internal enum WindowsVersions
-        {
-            UnKnown, Win95, Win98, WinMe, WinNT3or4, Win2000, WinXP, WinServer2003,
-            WinVista, Win7, Win8, MacOSX, Unix, Xbox
-        };
-
         static private ushort _advancedoptionVal = 0;
         private static readonly ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 

@@ -16,17 +16,6 @@ namespace SpeedGovernorConfiguration
 {
     public partial class Main : Form
     {
-        #region "Device Controller Type"
-        public enum ControllerType
-        {
-            NOT_SPEED_GOVERNOR,
-            HSG100,
-            SHSG100,
-            SMHSG100,
-            SMSG100,
-            SG300LCC,
-        }
-        #endregion
 
         public void OnSG300SpeedSelectionRegisterChanged(ushort [] dataArray)
         {

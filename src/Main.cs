@@ -368,8 +368,8 @@ namespace SpeedGovernorConfiguration
 
             applicationPath = Application.ExecutablePath;
             // Cuts the executable name off its path, keeping the folder with no trailing
-            // backslash.
-            var currentDir = applicationPath.LastIndexOf('\\');
+            // separator.
+            var currentDir = applicationPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             applicationPath = applicationPath.Substring(0, currentDir);
             USBPort = new USBClass();
 

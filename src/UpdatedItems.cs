@@ -24,6 +24,7 @@ namespace SpeedGovernorConfiguration
         public const ushort ControllerTypeId = 54;
 
         public const ushort HoldingRegisterStartId = 50;
+        public const ushort HoldingRegistersStartId = HoldingRegisterStartId;
         public const ushort InputRegisterStartId = 50;
 
         public const ushort HoldingRegisterLscuStartId = 0;
