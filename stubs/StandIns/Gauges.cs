@@ -18,7 +18,7 @@ namespace PerpetuumSoft.Instrumentation
     public class Instrument
     {
         internal readonly List<ElementBase> Elements = new List<ElementBase>();
-        internal readonly string Style = "Dial";
+        internal readonly string Style = "";
         internal event EventHandler Changed;
 
         internal Instrument(string stream)
@@ -324,7 +324,7 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
         {
             Rectangle a = Area;
             float side = Instrument.Style == "Dial" ? Math.Min(a.Width, a.Height) : Math.Max(a.Width, a.Height) / 2f;
-            return new Font(Font.FontFamily, Math.Max(6f, side * 0.07f * (float)_zoomScale), GraphicsUnit.Pixel);
+            return new Font(Font.FontFamily, Math.Max(9f, side * 0.07f * (float)_zoomScale), GraphicsUnit.Pixel);
         }
 
         private static string Format(double v)
@@ -370,7 +370,7 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
                 {
                     float ang = StartAngle + SweepAngle * t / 10f;
                     g.DrawLine(Pens.Black, OnCircle(c, rr, ang), OnCircle(c, rr - (t % 5 == 0 ? 8 : 4), ang));
-                    if (t % 5 == 0)
+                    if (t % 10 == 0)
                         DrawCentered(g, Format(lo + (hi - lo) * t / 10), font, Brushes.Black, OnCircle(c, rr - 8 - font.Height * 0.8f, ang));
                 }
             }
