@@ -378,8 +378,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
             ChartArea area = ChartAreas[0];
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            var series = Series.Where(s => s.ChartArea == area.Name || ChartAreas.Count == 1).Select(s => s.Points.Snapshot()).ToList();
-            var all = series.SelectMany(p => p).ToList();
+            var series = Series.Where(s => s.ChartArea == area.Name || ChartAreas.Count == 1).ToList();
+            var data = series.Select(s => s.Points.Snapshot()).ToList();
+            var all = data.SelectMany(p => p).ToList();
             area.AxisX.GetRange(all.Count > 0 ? all.Min(p => p.X) : 1, all.Count > 0 ? all.Max(p => p.X) : 0, out _xLo, out _xHi);
             area.AxisY.GetRange(all.Count > 0 ? all.Min(p => p.Y) : 1, all.Count > 0 ? all.Max(p => p.Y) : 0, out _yLo, out _yHi);
 
@@ -431,10 +432,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             g.SetClip(_plot);
             for (int i = 0; i < series.Count; i++)
             {
-                PointF[] pts = series[i].Select(p => new PointF(PixelX(p.X), PixelY(p.Y))).ToArray();
+                PointF[] pts = data[i].Select(p => new PointF(PixelX(p.X), PixelY(p.Y))).ToArray();
                 if (pts.Length < 2)
                     continue;
-                Series s = Series[i];
+                Series s = series[i];
                 using (Pen pen = new Pen(Palette[i % Palette.Length], Math.Max(1, s.BorderWidth)))
                     if (s.ChartType == SeriesChartType.Spline)
                         g.DrawCurve(pen, pts, 0.5f);

@@ -55,7 +55,7 @@ namespace gTrackBar
         }
 
         /// <summary>
-        /// Size of the thumb, given for a horizontal bar (width along the track).
+        /// Size of the thumb on screen.
         /// </summary>
         public Size SliderSize
         {
@@ -66,18 +66,13 @@ namespace gTrackBar
         private bool Vertical { get { return Height > Width; } }
 
         /// <summary>
-        /// Length of the track the thumb's centre moves along, and its start.
+        /// Where the thumb's centre starts, and the length it moves along.
         /// </summary>
         private void Track(out float start, out float length)
         {
-            float thumb = Math.Max(2, _sliderSize.Width);
+            float thumb = Math.Max(2, Vertical ? _sliderSize.Height : _sliderSize.Width);
             start = thumb / 2f;
             length = Math.Max(1f, (Vertical ? Height : Width) - thumb);
-        }
-
-        private float Fraction
-        {
-            get { return _maxValue > _minValue ? (float)(_value - _minValue) / (_maxValue - _minValue) : 0f; }
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -85,15 +80,20 @@ namespace gTrackBar
             base.OnPaint(e);
             float start, length;
             Track(out start, out length);
+            float f = _maxValue > _minValue ? (float)(_value - _minValue) / (_maxValue - _minValue) : 0f;
+            RectangleF groove, thumb;
             // Vertical bars grow upwards, so the minimum is at the bottom.
-            float pos = Vertical ? start + length * (1 - Fraction) : start + length * Fraction;
-            int across = Vertical ? Width : Height;
-            RectangleF groove = new RectangleF(start, across / 2f - 2, length, 4);
-            RectangleF thumb = new RectangleF(pos - _sliderSize.Width / 2f, across / 2f - _sliderSize.Height / 2f, _sliderSize.Width, _sliderSize.Height);
             if (Vertical)
             {
-                groove = new RectangleF(groove.Y, groove.X, groove.Height, groove.Width);
-                thumb = new RectangleF(thumb.Y, thumb.X, thumb.Height, thumb.Width);
+                float y = start + length * (1 - f);
+                groove = new RectangleF(Width / 2f - 2, start, 4, length);
+                thumb = new RectangleF(Width / 2f - _sliderSize.Width / 2f, y - _sliderSize.Height / 2f, _sliderSize.Width, _sliderSize.Height);
+            }
+            else
+            {
+                float x = start + length * f;
+                groove = new RectangleF(start, Height / 2f - 2, length, 4);
+                thumb = new RectangleF(x - _sliderSize.Width / 2f, Height / 2f - _sliderSize.Height / 2f, _sliderSize.Width, _sliderSize.Height);
             }
             e.Graphics.FillRectangle(Brushes.Gray, groove);
             using (Brush b = new SolidBrush(Enabled ? Color.SteelBlue : Color.LightGray))
