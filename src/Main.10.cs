@@ -82,7 +82,7 @@ namespace SpeedGovernorConfiguration
             }
 
             // The user-defined mode leaves the Y limits and user zoom from the previous mode in
-            // place. It only enables Y selection and zoom and shows button_ResetSelection, so X
+            // place. It only enables Y selection and zoom and shows Button_Hist_Reset, so X
             // and Y can both be dragged.
             if (radioButton_Hist_Userdef.Checked)
             {
@@ -91,7 +91,7 @@ namespace SpeedGovernorConfiguration
                 // Y Axix Enabled with User Selection
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.Zoomable = true;
                 // Chart Selection(Reset) button visible
-                button_ResetSelection.Visible = true;
+                Button_Hist_Reset.Visible = true;
                 // Cursor both in X and Y Axix
                 chart_HistRec.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
                 chart_HistRec.ChartAreas[0].CursorY.IsUserSelectionEnabled = true;
@@ -435,7 +435,7 @@ namespace SpeedGovernorConfiguration
 
             // The new word goes to PutWriteSingleRegisterInQueue, and REG40069 itself is left
             // unchanged here.
-            PutWriteSingleRegisterInQueue(68,20, mask);
+            PutWriteSingleRegisterInQueue(68, UpdatedItems.CanProtocolWrite, mask);
         }
 
         private void toolstripMenuHSG100_Click(object sender, EventArgs e)

@@ -176,13 +176,10 @@ namespace SpeedGovernorConfiguration
 
                         }
                         // When more than one same-named process has a title without "SG", this
-                        // window is closed as soon as it is shown. The mutex is released here
-                        // because this path returns no earlier than the final release. With both
-                        // this and the final release running, ReleaseMutex is called twice on the
-                        // same path.
+                        // window is closed as soon as it is shown. The mutex is released once, at
+                        // the end of the method.
                         if (foundNonSGProcess > 1)
                         {
-                            mutex.ReleaseMutex();
                             Shown += MyForm_CloseOnStart;
                         }
                         if (bInstanceRunning == false)
@@ -450,7 +447,7 @@ namespace SpeedGovernorConfiguration
             // device so that two windows never drive one unit.
             if (InstanceCount > 1)
             {
-                _theReferenceUsbDevice.detachUsbDevice();
+                _theReferenceUsbDevice?.detachUsbDevice();
                 MyUSBDeviceConnected = false;
                 return;
             }

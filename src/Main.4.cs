@@ -1450,7 +1450,7 @@ namespace SpeedGovernorConfiguration
                             break;
                         case 7:
                             radioButtonVariableFreq.Checked = true;
-                            _frequencyChannel = 7;
+                            _frequencyChannel1 = 7;
                             break;
                         case 8:
                             RadioButton190.Checked = true;

@@ -290,7 +290,7 @@ namespace SpeedGovernorConfiguration
                     RecordCounter++;
                     // The file recording stops by itself after 2000 lines. The writer is closed
                     // here, so it must be reopened before recording to file again.
-                    if (RecordCounter > 2000) //Stoping recording.
+                    if (RecordCounter >= 2000) //Stoping recording.
                     {
                         RecWR_ON = false;
                         RecordWriter.Close();

@@ -831,9 +831,9 @@ namespace SpeedGovernorConfiguration
         return;
       }
 
-      // The widget value is sent in tenths. For example, 3.47 becomes 34, because the cast
-      // truncates.
-      ushort value = (ushort)(iw.Value * 10);
+      // The widget value is sent in tenths, rounded: 3.47 becomes 35, and 0.7999... left by
+      // 0.1 steps becomes 8.
+      ushort value = (ushort)Math.Round(iw.Value * 10);
 
       if (DeviceControllerType == ControllerType.HSG100 && _pidSelection == 0)
       {
@@ -920,27 +920,27 @@ namespace SpeedGovernorConfiguration
       switch (index)
       {
         case 0:
-          value = (ushort)(indicatorWidgetDer2.Value * 10);
+          value = (ushort)Math.Round(indicatorWidgetDer2.Value * 10);
           break;
 
         case 1:
-          value = (ushort)(indicatorWidgetInt2.Value * 10);
+          value = (ushort)Math.Round(indicatorWidgetInt2.Value * 10);
           break;
 
         case 2:
-          value = (ushort)(indicatorWidgetGain2.Value * 10);
+          value = (ushort)Math.Round(indicatorWidgetGain2.Value * 10);
           break;
 
         case 3:
-          value = (ushort)(indicatorWidgetDer1.Value * 10);
+          value = (ushort)Math.Round(indicatorWidgetDer1.Value * 10);
           break;
 
         case 4:
-          value = (ushort)(indicatorWidgetInt1.Value * 10);
+          value = (ushort)Math.Round(indicatorWidgetInt1.Value * 10);
           break;
 
         case 5:
-          value = (ushort)(indicatorWidgetGain1.Value * 10);
+          value = (ushort)Math.Round(indicatorWidgetGain1.Value * 10);
           break;
       }
 

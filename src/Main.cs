@@ -50,10 +50,10 @@ namespace SpeedGovernorConfiguration
         ushort[] _startUpConfigRegisterValues = new ushort[47];
         ushort[] _configRegisterValuesToSave = new ushort[47];
         /// <summary>
-        /// The HSG100 advanced block has 4 registers and the SG300 LCC block has 12; each is saved
+        /// The HSG100 advanced block has 6 registers and the SG300 LCC block has 12; each is saved
         /// apart from the main 47.
         /// </summary>
-        ushort[] _configHSG100AdvancedRegisterValuesToSave = new ushort[4];
+        ushort[] _configHSG100AdvancedRegisterValuesToSave = new ushort[6];
         ushort[] _configSG300LCCRegisterValuesToSave = new ushort[12];
 
         /// <summary>
