@@ -405,6 +405,7 @@ namespace SpeedGovernorConfiguration
             BaseTerm.term.SaveLoadInfoChanged += OnSaveLoadInfoChanged;
             BaseTerm.term.HSG100AdvancedHoldingRegisterChanged += OnHSG100AdvancedHoldingRegisterChanged;
             BaseTerm.term.SG300SpeedSelectionRegisterChanged += OnSG300SpeedSelectionRegisterChanged;
+            BaseTerm.term.Form = this;
 
 
             // Must run after the event hooks so any OS-based setup is in place before the form is

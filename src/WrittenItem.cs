@@ -20,13 +20,13 @@ namespace SpeedGovernorConfiguration
 
         /// <summary>
         /// Builds a write frame: a 7-byte header followed by the data starting at byte 7. DataArray
-        /// must be set before this is called.
+        /// must be set before this is called; its first byte is the byte count, already in byte 6.
         /// </summary>
         public byte[] ToByteArray()
         {
             // Two bytes are left zero after the data, for example 4 data bytes give a 13-byte
             // frame.
-            byte[] array = new byte[DataArray.Length+9];
+            byte[] array = new byte[DataArray.Length+8];
             array[0] = 0;
             array[1] = FunctionCode;
             array[2] = (byte)(RegisterAddress >> 8);
@@ -37,7 +37,7 @@ namespace SpeedGovernorConfiguration
             // example, 2 registers give 4 bytes.
             array[6] = (byte)((QuantityOfRegisters & 0x00FF) << 1);
 
-            Array.Copy(DataArray, 0, array, 7, DataArray.Length);
+            Array.Copy(DataArray, 1, array, 7, DataArray.Length - 1);
 
             return array;
         }
