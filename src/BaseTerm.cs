@@ -23,7 +23,6 @@ namespace BaseTerm
     /// </summary>
     public class ModbusFunctionConstants
     {
-        public const byte ReadHoldingRegisters = 3;
         public const byte ReadInputRegisters = 4;
         public const byte WriteMultipleHoldingRegisters = 16;
 
@@ -105,7 +104,6 @@ namespace SpeedGovernorConfiguration
             public static class ControllerTypeIdentifyingState
             {
                 public const global::BaseTerm.ControllerTypeIdentifyingState Unidentified = global::BaseTerm.ControllerTypeIdentifyingState.Unidentified;
-                public const global::BaseTerm.ControllerTypeIdentifyingState Identified = global::BaseTerm.ControllerTypeIdentifyingState.Identified;
             }
 
             public class ModbusFunctionConstants : global::BaseTerm.ModbusFunctionConstants
