@@ -152,7 +152,6 @@ def main():
     signal.signal(signal.SIGTERM, lambda *_: stop.append(1))
     signal.signal(signal.SIGINT, lambda *_: stop.append(1))
 
-    tmp = None
     if a.link == 'serial':
         master, slave = os.openpty()
         tty.setraw(slave)
@@ -172,49 +171,53 @@ def main():
     print('READY %s %s' % (a.link, target), flush=True)
 
     deadline = None
-    while deadline is None or time.time() < deadline:
-        if stop and deadline is None:
-            edit_table(folder, os.getpid())
-            deadline = time.time() + 1.0
-        try:
-            ready = select.select(sources, [], [], 0.1)[0]
-        except InterruptedError:
-            continue
-        if a.link == 'serial' and ready:
-            buf = os.read(master, 512)
-            while select.select([master], [], [], 0.02)[0]:  # a frame ends with a pause
-                buf += os.read(master, 512)
-            f = split_frame(buf)
-            reply = f is not None and ctl.modbus(f)
-            if reply:
-                os.write(master, reply)
-        elif a.link == 'hid':
-            if server in ready:
-                if client:
-                    client.close()
-                client, pending = server.accept()[0], b''
-                sources = [server, client]
-            if client in ready:
-                data = client.recv(4096)
-                if not data:
-                    client.close()
-                    client, sources = None, [server]
-                    continue
-                pending += data
-                while len(pending) >= 65:
-                    rep, pending = pending[:65], pending[65:]
-                    for out in hid.reports(rep):
-                        client.sendall(out)
-
-    if a.link == 'serial':
-        if os.path.islink(link) and os.readlink(link) == os.ttyname(slave):
-            os.remove(link)
-        os.close(master)
-        os.close(slave)
-    else:
-        server.close()
-        os.remove(target)
-        os.rmdir(tmp)
+    try:
+        while deadline is None or time.time() < deadline:
+            if stop and deadline is None:
+                edit_table(folder, os.getpid())
+                deadline = time.time() + 1.0
+            try:
+                ready = select.select(sources, [], [], 0.1)[0]
+            except InterruptedError:
+                continue
+            if a.link == 'serial' and ready:
+                buf = os.read(master, 512)
+                while select.select([master], [], [], 0.02)[0]:  # a frame ends with a pause
+                    buf += os.read(master, 512)
+                f = split_frame(buf)
+                reply = f is not None and ctl.modbus(f)
+                if reply:
+                    os.write(master, reply)
+            elif a.link == 'hid':
+                if server in ready:
+                    if client:
+                        client.close()
+                    client, pending = server.accept()[0], b''
+                    sources = [server, client]
+                if client in ready:
+                    try:
+                        data = client.recv(4096)
+                        pending += data
+                        while len(pending) >= 65:
+                            rep, pending = pending[:65], pending[65:]
+                            for out in hid.reports(rep):
+                                client.sendall(out)
+                    except OSError:  # the program closed the device
+                        data = b''
+                    if not data:
+                        client.close()
+                        client, sources = None, [server]
+    finally:
+        edit_table(folder, os.getpid())
+        if a.link == 'serial':
+            if os.path.islink(link) and os.readlink(link) == os.ttyname(slave):
+                os.remove(link)
+            os.close(master)
+            os.close(slave)
+        else:
+            server.close()
+            os.remove(target)
+            os.rmdir(tmp)
 
 
 if __name__ == '__main__':
