@@ -2,16 +2,16 @@
 """Stands in for the speed-governor controller on the USB cable: a Modbus RTU slave (address 1).
 
 Link "serial" (USB virtual COM port): a pseudo-terminal with a symlink named like a COM port (COM7)
-in --dir. Link "hid": a unix socket carrying 65-byte reports (report id 0, then the RTU frame).
+in --dir. Link "hid": an abstract unix socket (@name) carrying 65-byte reports (report id 0, then the RTU frame).
 While it runs it lists itself in the device table --dir/usbdevices.txt, one line per device:
-    <vid> <pid> <serial|hid> <COM name | socket path> <owner process id>
+    <vid> <pid> <serial|hid> <COM name | @socket name> <owner process id>
 (vid and pid as 4 lower-case hex digits). SIGTERM/SIGINT remove the entry, serve one more second
 and exit. Prints "READY <link> <target>" once listed.
 
 Registers (0-based): holding 50..99 (FC3, FC16); input 50..57 live (FC4); an FC4 read starting
 at 54 gives the identification words [firmware, type code].
 """
-import argparse, fcntl, math, os, random, select, signal, socket, struct, tempfile, time, tty
+import argparse, fcntl, math, os, random, select, signal, socket, struct, time, tty
 
 TABLE = 'usbdevices.txt'
 VID = 0x04D8
@@ -161,10 +161,9 @@ def main():
         os.symlink(os.ttyname(slave), link)
         sources = [master]
     else:
-        tmp = tempfile.mkdtemp(prefix='sgsim-')
-        target = os.path.join(tmp, 'hid')
+        target = '@sgsim-hid-%d' % os.getpid()  # abstract socket: '@' stands for the leading NUL
         server = socket.socket(socket.AF_UNIX, socket.SOCK_STREAM)
-        server.bind(target)
+        server.bind('\0' + target[1:])
         server.listen(2)
         sources, client, hid, pending = [server], None, Hid(ctl), b''
     edit_table(folder, os.getpid(), '%04x %04x %s %s %d' % (VID, pid, a.link, target, os.getpid()))
@@ -216,8 +215,6 @@ def main():
             os.close(slave)
         else:
             server.close()
-            os.remove(target)
-            os.rmdir(tmp)
 
 
 if __name__ == '__main__':

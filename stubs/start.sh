@@ -13,6 +13,13 @@ if [ ! -f "$exe" ] || [ -n "$(find "$root/src" "$root/stubs" \( -name bin -o -na
 fi
 
 cd "$out"
+# A run that was killed leaves its device marked in use in the ini file; with no copy running
+# here, free it.
+ini="c:/SGSeriesData/SGSeries.ini"
+here=$(for p in $(pgrep -f "^mono SpeedGovernorConfiguration.exe"); do [ "$(readlink /proc/$p/cwd)" = "$out" ] && echo $p; done; true)
+if [ -f "$ini" ] && [ -z "$here" ]; then
+    sed -i 's/=1$/=0/' "$ini"
+fi
 python3 "$root/stubs/simulator.py" --dir . "$@" > simulator.log 2>&1 &
 sim=$!
 trap 'kill -TERM $sim 2>/dev/null; wait $sim 2>/dev/null || true' EXIT

@@ -119,7 +119,7 @@ namespace SpeedGovernorConfiguration
     /// <summary>
     /// The device table the simulated controllers keep in the program's folder, one device a line:
     /// "vid pid link target owner" (vid and pid as 4 lower-case hex digits; link serial or hid;
-    /// target the COM name or the HID socket path; owner the simulator's process id).
+    /// target the COM name or the HID socket ("@name": abstract); owner the simulator's process id).
     /// </summary>
     internal static class DeviceTable
     {

@@ -200,7 +200,8 @@ namespace SpeedGovernorConfiguration
         }
 
         /// <summary>
-        /// A unix socket address (AF_UNIX: family, then the NUL-terminated path).
+        /// A unix socket address: the family, then the path, NUL-terminated; a name written
+        /// "@name" is in the abstract namespace (a leading NUL, no terminator).
         /// </summary>
         private sealed class UnixEndPoint : EndPoint
         {
@@ -218,8 +219,9 @@ namespace SpeedGovernorConfiguration
 
             public override SocketAddress Serialize()
             {
-                byte[] path = Encoding.UTF8.GetBytes(_path);
-                var address = new SocketAddress(AddressFamily.Unix, 2 + path.Length + 1);
+                bool isAbstract = _path.StartsWith("@");
+                byte[] path = Encoding.UTF8.GetBytes(isAbstract ? "\0" + _path.Substring(1) : _path);
+                var address = new SocketAddress(AddressFamily.Unix, 2 + path.Length + (isAbstract ? 0 : 1));
                 for (int i = 0; i < path.Length; i++)
                 {
                     address[2 + i] = path[i];
