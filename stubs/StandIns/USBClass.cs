@@ -117,7 +117,8 @@ namespace SpeedGovernorConfiguration
     }
 
     /// <summary>
-    /// The device table the simulated controllers keep in the program's folder, one device a line:
+    /// The device table the simulated controllers keep in the program's folder (where the program's
+    /// assemblies are), one device a line:
     /// "vid pid link target owner" (vid and pid as 4 lower-case hex digits; link serial or hid;
     /// target the COM name or the HID socket ("@name": abstract); owner the simulator's process id).
     /// </summary>
@@ -127,7 +128,7 @@ namespace SpeedGovernorConfiguration
         {
             try
             {
-                return File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "usbdevices.txt"))
+                return File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(DeviceTable).Assembly.Location), "usbdevices.txt"))
                     .Where(l => l.Split(' ').Length == 5).ToArray();
             }
             catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)

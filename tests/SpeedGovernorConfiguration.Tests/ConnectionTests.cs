@@ -19,18 +19,18 @@ namespace SpeedGovernorConfiguration.Tests
             _f.StartSimulator("--link serial --type 110 --firmware 222");
             try
             {
-                Assert.True(FormFixture.WaitFor(() => _f.StatusText("toolStripStatusLabelPortInfo") == "COM7"));
-                Assert.True(FormFixture.WaitFor(() => _f.StatusText("toolStripStatusLabelControllerTypeValue") == "SG100"));
+                _f.Eventually("COM7", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+                _f.Eventually("SG100", () => _f.StatusText("toolStripStatusLabelControllerTypeValue"));
                 Assert.Equal("V 2.22", _f.StatusText("toolStripStatusLabelVersionValue"));
                 // Speed 1 (holding register 60) and the requested speed (input register 52).
-                Assert.True(FormFixture.WaitFor(() => _f.Ui(() => _f.Get<NumericUpDown>("numericUpDownSpeed1").Value) == 1500));
-                Assert.True(FormFixture.WaitFor(() => _f.Ui(() => _f.Get<TextBox>("textBoxRequestedSpeed").Text) == "1500"));
+                _f.Eventually("1500", () => _f.Get<NumericUpDown>("numericUpDownSpeed1").Text);
+                _f.Eventually("1500", () => _f.Get<TextBox>("textBoxRequestedSpeed").Text);
             }
             finally
             {
                 _f.StopSimulator();
             }
-            Assert.True(FormFixture.WaitFor(() => _f.StatusText("toolStripStatusLabelPortInfo") == "OFFLINE"));
+            _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
         }
     }
 }

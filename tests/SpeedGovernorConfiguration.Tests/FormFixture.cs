@@ -15,7 +15,7 @@ namespace SpeedGovernorConfiguration.Tests
     /// </summary>
     public sealed class FormFixture : IDisposable
     {
-        public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        public static readonly string Folder = Path.GetDirectoryName(typeof(FormFixture).Assembly.Location);
         public Main Form;
         private Process _simulator;
 
@@ -84,6 +84,13 @@ namespace SpeedGovernorConfiguration.Tests
                 Thread.Sleep(100);
             }
             return condition();
+        }
+
+        /// <summary>Waits until the form shows the expected value, then compares, so a failure says what it showed.</summary>
+        public void Eventually<T>(T expected, Func<T> shown, int seconds = 20)
+        {
+            WaitFor(() => Equals(expected, Ui(shown)), seconds);
+            Assert.Equal(expected, Ui(shown));
         }
 
         public string StatusText(string label)
