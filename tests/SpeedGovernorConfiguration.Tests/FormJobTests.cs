@@ -1,7 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace SpeedGovernorConfiguration.Tests
@@ -44,12 +47,227 @@ namespace SpeedGovernorConfiguration.Tests
                 Type(speed1, "9500");
                 Assert.Equal("Value out of range (0 to 9000).", _f.StatusText("toolStripStatusLabelModbusInfo"));
                 Assert.Equal("1700", _f.Ui(() => speed1.Text));
+                Assert.Empty(UpdatedItems.WrittenItems);
             });
+        }
+
+        [Fact]
+        public void PositionModeWritesModeAndGearTeethToRegister61()
+        {
+            Connected(() =>
+            {
+                var combo = _f.Get<ComboBox>("comboBoxPositionMode");
+                Clickable(combo);
+                int mode = _f.Ui(() =>
+                {
+                    combo.SelectedIndex = 1;
+                    Raise(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+                    return combo.Text[0] - '0';
+                });
+                // High byte the mode from the item text, low byte the gear teeth (120).
+                _f.Eventually((ushort)(mode << 8 | 120), () => Register(61));
+            });
+        }
+
+        [Fact]
+        public void OptionCheckBoxAndChopperRadioWriteTheirBits()
+        {
+            Connected(() =>
+            {
+                Click(_f.Get<CheckBox>("CheckBoxExtTrim"));
+                // Register 68: external speed trim is bit 8; the fuel limit (100) in the low byte stays.
+                _f.Eventually((ushort)0x0164, () => Register(68));
+                Protected(() =>
+                {
+                    var radio = _f.Get<RadioButton>("RadioButton110");
+                    Click(radio);
+                    // Register 70: the channel (tag 4) in bits 8-11; droop 3.0 and keypad bit 12 stay.
+                    _f.Eventually((ushort)0x141E, () => Register(70));
+                    Assert.True(_f.Ui(() => radio.Checked));
+                });
+            });
+        }
+
+        [Fact]
+        public void PidTrackBarWritesItsValueOnMouseUpAndTheBoxMirrorsIt()
+        {
+            Connected(() =>
+            {
+                var bar = _f.Get<gTrackBar.gTrackBar>("trackBarGain1");
+                Clickable(bar);
+                var at = _f.Ui(() => new MouseEventArgs(MouseButtons.Left, 1, bar.Width / 4, bar.Height / 2, 0));
+                decimal mirrored = _f.Ui(() =>
+                {
+                    Raise(bar, "OnMouseDown", at);
+                    return _f.Get<NumericUpDown>("numericUpDownPidGain1").Value;
+                });
+                int value = _f.Ui(() => bar.Value);
+                Assert.NotEqual(150, value);
+                Assert.Equal(value / 10m, mirrored);
+                _f.Ui(() => Raise(bar, "OnMouseUp", at));
+                // PID set 1 gain is register 67, in tenths as the bar holds it.
+                _f.Eventually((ushort)value, () => Register(67));
+            });
+        }
+
+        [Fact]
+        public void FullLoadSetWritesTheMeasuredCurrent()
+        {
+            Connected(() => Protected(() =>
+            {
+                var load = _f.Get<TextBox>("TextBoxLoadCurrent");
+                var set = _f.Get<Button>("buttonFullLoadCurrentSet");
+                Clickable(set);
+                FormFixture.WaitFor(() => _f.Ui(() => load.Text) != "");
+                string measured = _f.Ui(() =>
+                {
+                    Raise(set, "OnClick", EventArgs.Empty);
+                    return load.Text;
+                });
+                // Firmware 2.22 keeps currents in hundredths: register 71.
+                _f.Eventually((ushort)(decimal.Parse(measured) * 100), () => Register(71));
+            }));
+        }
+
+        [Fact]
+        public void RestoreWritesTheStartUpValuesBack()
+        {
+            Connected(() =>
+            {
+                var restore = _f.Get<ToolStripMenuItem>("restoreStratUpValuesToolStripMenuItem");
+                _f.Eventually(true, () => restore.Enabled);
+                Type(_f.Get<NumericUpDown>("numericUpDownSpeed1"), "1800");
+                _f.Eventually(1800, () => Register(60));
+                _f.Ui(() => restore.PerformClick());
+                _f.Eventually(1500, () => Register(60));
+            });
+        }
+
+        [Fact]
+        public void ConfigurationFileIsSavedLoadedBackAndViewed()
+        {
+            string file = Path.Combine(FormFixture.Folder, "config-" + Guid.NewGuid().ToString("N") + ".xml");
+            var load = _f.Get<ToolStripMenuItem>("loadConfigurationToolStripMenuItem");
+            Connected(() =>
+            {
+                var save = _f.Get<ToolStripMenuItem>("saveConfigurationSettingsStripMenuItem");
+                _f.Eventually(true, () => save.Enabled);
+                Modal(save.PerformClick, Choose(file));
+                Assert.Equal("Done saving configuration file.", _f.StatusText("toolStripStatusLabelModbusInfo"));
+                string xml = File.ReadAllText(file);
+                Assert.Contains("<ControllerType>110</ControllerType>", xml);
+                Assert.Contains("<StartAddress>50</StartAddress>", xml);
+                Assert.Contains("<Length>27</Length>", xml);
+                // Register 60 (Speed 1) is the 11th of the hex values.
+                Assert.Equal("05DC", Regex.Match(xml, "<Values>(.*)</Values>").Groups[1].Value.Substring(40, 4).ToUpperInvariant());
+
+                Type(_f.Get<NumericUpDown>("numericUpDownSpeed1"), "1800");
+                _f.Eventually(1800, () => Register(60));
+                Modal(load.PerformClick, Choose(file));
+                _f.Eventually(1500, () => Register(60));
+
+                // A file of another controller type is refused and nothing is written.
+                File.WriteAllText(file, xml.Replace("<ControllerType>110<", "<ControllerType>300<"));
+                Modal(load.PerformClick, Choose(file), Close("Load Settings Error.", "The loaded parameters do not match with the governor."));
+                Assert.Empty(UpdatedItems.WrittenItems);
+            });
+
+            // Viewing needs no device: the listing is labelled by the file's type.
+            Modal(_f.Get<ToolStripMenuItem>("viewFileConfigurationToolStripMenuItem").PerformClick, Choose(file), view =>
+            {
+                var text = (TextBox)view.Controls.Find("textBoxConfigParas", true).Single();
+                Assert.True(FormFixture.WaitFor(() => Read(view, text).Contains("Speed 1: 1500")), Read(view, text));
+                Assert.Contains("Controller type: 300", Read(view, text));
+                view.Invoke(new Action(view.Close));
+            });
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void PasswordFromTheIniFileGrantsProtectedAccessOthersAreRefused()
+        {
+            var ini = Main.BaseTerm.ini;
+            var menu = _f.Get<ToolStripMenuItem>("enableModificationOfChopFrequencyToolStripMenuItem");
+            string before = File.Exists(ini.Path) ? File.ReadAllText(ini.Path) : null;
+            try
+            {
+                // With no password set every entry is refused.
+                EnterPassword("4711", "No access password is set in the settings file.");
+                ini.WriteValue("Access", "Password", 4711);
+                EnterPassword("4712", "Wrong password.");
+                Assert.False(_f.Ui(() => _f.Get<bool>("AdvancedAccess")));
+                Assert.StartsWith("Enable", _f.Ui(() => menu.Text));
+                EnterPassword("4711", null);
+                Assert.True(_f.Ui(() => _f.Get<bool>("AdvancedAccess")));
+                Assert.StartsWith("Disable", _f.Ui(() => menu.Text));
+                Assert.False(_f.Ui(() => _f.Get<CheckBox>("checkBoxDiagnoses").Visible));
+            }
+            finally
+            {
+                _f.Ui(() => _f.Form.SetProtectedSections(false));
+                if (before == null)
+                {
+                    File.Delete(ini.Path);
+                }
+                else
+                {
+                    File.WriteAllText(ini.Path, before);
+                }
+            }
+        }
+
+        [Fact]
+        public void SpeedHistoryIsChartedRecordedToFileAndLoadedBack()
+        {
+            string file = Path.Combine(FormFixture.Folder, "speed-" + Guid.NewGuid().ToString("N") + ".rec");
+            Connected(() =>
+            {
+                var live = _f.Get<Button>("button_Recording");
+                var record = _f.Get<Button>("Button_Record");
+                Click(live);
+                try
+                {
+                    Assert.True(FormFixture.WaitFor(() => Points(_f.Get<Chart>("speedChart")).Length > 5), "the live chart gets no points");
+                    Assert.All(Points(_f.Get<Chart>("speedChart")), speed => Assert.InRange(speed, 1490, 1510));
+                    Clickable(record);
+                    Modal(() => Raise(record, "OnClick", EventArgs.Empty), Choose(file));
+                    Assert.True(FormFixture.WaitFor(() => _f.Ui(() => _f.Get<int>("RecordCounter")) >= 5), "nothing is recorded");
+                    Click(record);
+                }
+                finally
+                {
+                    Click(live);
+                }
+            });
+            var rows = File.ReadAllLines(file);
+            Assert.Equal("Actual Speed;Requested Speed;Speed Control Voltage;TimeStamp", rows[0]);
+            Assert.All(rows.Skip(1), row => Assert.Matches(@"^1[45]\d\d;1500;[\d.]*;[\d.]+;[\d.]+$", row));
+
+            var open = _f.Get<Button>("button_LoadHistFlie");
+            Clickable(open);
+            Modal(() => Raise(open, "OnClick", EventArgs.Empty), Choose(file));
+            Assert.Equal(Path.GetFileName(file), _f.Ui(() => _f.Get<Label>("label_SelectedFile").Text));
+            // The loader reads the recorded speeds; it also skips the first row after the header.
+            var speeds = rows.Skip(1).Select(row => double.Parse(row.Split(';')[0])).ToArray();
+            var shown = Points(_f.Get<Chart>("chart_HistRec"));
+            Assert.InRange(shown.Length, speeds.Length - 1, speeds.Length);
+            Assert.Equal(speeds.Skip(speeds.Length - shown.Length), shown);
+            File.Delete(file);
         }
 
         private ushort Register(int address)
         {
             return _f.Ui(() => _f.Get<ushort[]>("_configRegisterValuesToSave")[address - 50]);
+        }
+
+        /// <summary>The Y values of a chart's first series.</summary>
+        private double[] Points(Chart chart)
+        {
+            return _f.Ui(() =>
+            {
+                var points = (System.Collections.IEnumerable)typeof(DataPointCollection).GetField("_points", Any).GetValue(chart.Series[0].Points);
+                return points.Cast<object>().Select(p => (double)p.GetType().GetField("Y").GetValue(p)).ToArray();
+            });
         }
 
         /// <summary>Enters the box, types the text and leaves it, as a user clicking elsewhere does.</summary>
@@ -63,10 +281,127 @@ namespace SpeedGovernorConfiguration.Tests
             });
         }
 
+        /// <summary>Shows the tab that holds the control and waits until the user can reach it.</summary>
+        private void Clickable(Control control)
+        {
+            Assert.True(FormFixture.WaitFor(() => _f.Ui(() =>
+            {
+                var page = control.Parent;
+                while (!(page is TabPage))
+                {
+                    page = page.Parent;
+                }
+                _f.Get<TabControl>("tabControlMain").SelectedTab = (TabPage)page;
+                return control.Visible && control.Enabled;
+            }), 5), control.Name + " cannot be used");
+        }
+
+        private void Click(Control control)
+        {
+            Clickable(control);
+            _f.Ui(() => Raise(control, "OnClick", EventArgs.Empty));
+        }
+
         /// <summary>Raises a control's event through its protected On... method, as Windows Forms does.</summary>
         private static void Raise(Control control, string method, EventArgs e)
         {
             control.GetType().GetMethod(method, Any, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Runs a handler that opens modal windows on the UI thread, answers each window as it opens
+        /// (the answers run on the test thread) and waits for the handler to end.
+        /// </summary>
+        private void Modal(Action handler, params Action<Form>[] answers)
+        {
+            var run = _f.Form.BeginInvoke(handler);
+            var answered = new System.Collections.Generic.List<Form> { _f.Form };
+            foreach (var answer in answers)
+            {
+                Form window = null;
+                Assert.True(FormFixture.WaitFor(() => (window = OpenWindows().FirstOrDefault(w => !answered.Contains(w) && w.Visible)) != null, 10), "no window opened");
+                answered.Add(window);
+                answer(window);
+            }
+            Assert.True(run.AsyncWaitHandle.WaitOne(10000), "the handler did not end");
+            _f.Form.EndInvoke(run);
+        }
+
+        private static Form[] OpenWindows()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToArray();
+            }
+            catch (InvalidOperationException)
+            {
+                return new Form[0];
+            }
+        }
+
+        /// <summary>Answers a file dialog (Mono's is a managed form) with the path, as a user typing it.</summary>
+        private static Action<Form> Choose(string path)
+        {
+            return window => window.Invoke(new Action(() =>
+            {
+                var dialog = window.GetType().GetField("owner", Any).GetValue(window);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+            }));
+        }
+
+        /// <summary>Closes a message box (Mono's draws its text itself), checking caption and text.</summary>
+        private static Action<Form> Close(string caption, string message)
+        {
+            return box =>
+            {
+                Assert.Equal(caption, (string)box.Invoke(new Func<string>(() => box.Text)));
+                Assert.Equal(message, box.GetType().GetField("msgbox_text", Any).GetValue(box));
+                box.Invoke(new Action(box.Close));
+            };
+        }
+
+        private static string Read(Form window, Control control)
+        {
+            return (string)window.Invoke(new Func<string>(() => control.Text));
+        }
+
+        /// <summary>
+        /// Fills the password dialog as the menu opens it and presses OK; a refused entry shows a
+        /// message box with the given text.
+        /// </summary>
+        private void EnterPassword(string entry, string refusal)
+        {
+            var dialog = _f.Ui(() => new Password());
+            _f.Ui(() =>
+            {
+                dialog.InitSetupForm(_f.Form);
+                ((TextBox)dialog.Controls.Find("textBoxPassword", true).Single()).Text = entry;
+            });
+            Action ok = () => Raise(dialog.Controls.Find("buttonOk", true).Single(), "OnClick", EventArgs.Empty);
+            if (refusal == null)
+            {
+                _f.Ui(ok);
+            }
+            else
+            {
+                Modal(ok, Close("Enable Protected Parameters", refusal));
+            }
+            _f.Ui(dialog.Dispose);
+        }
+
+        /// <summary>Runs the body with protected access granted, as the password dialog grants it.</summary>
+        private void Protected(Action body)
+        {
+            _f.Ui(() => _f.Form.SetProtectedSections(true));
+            try
+            {
+                body();
+            }
+            finally
+            {
+                _f.Ui(() => _f.Form.SetProtectedSections(false));
+            }
         }
 
         /// <summary>Runs the body with the simulated controller connected, then disconnects.</summary>
