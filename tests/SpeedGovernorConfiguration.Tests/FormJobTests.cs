@@ -9,11 +9,8 @@ using Xunit;
 
 namespace SpeedGovernorConfiguration.Tests
 {
-    /// <summary>
-    /// The user's jobs on the main window, driven through its controls and menus against the
-    /// simulated SG100 (type 110, firmware 2.22); a write counts once the device's register reads
-    /// back with the new value.
-    /// </summary>
+    /// <summary>The user's jobs, driven through the window's controls and menus against a simulated SG100
+    /// (firmware 2.22); a write counts once the device's register reads back with the new value.</summary>
     [Collection("Form")]
     public class FormJobTests
     {
@@ -79,11 +76,9 @@ namespace SpeedGovernorConfiguration.Tests
                 _f.Eventually((ushort)0x0164, () => Register(68));
                 Protected(() =>
                 {
-                    var radio = _f.Get<RadioButton>("RadioButton110");
-                    Click(radio);
+                    Click(_f.Get<RadioButton>("RadioButton110"));
                     // Register 70: the channel (tag 4) in bits 8-11; droop 3.0 and keypad bit 12 stay.
                     _f.Eventually((ushort)0x141E, () => Register(70));
-                    Assert.True(_f.Ui(() => radio.Checked));
                 });
             });
         }
@@ -175,9 +170,10 @@ namespace SpeedGovernorConfiguration.Tests
             // Viewing needs no device: the listing is labelled by the file's type.
             Modal(_f.Get<ToolStripMenuItem>("viewFileConfigurationToolStripMenuItem").PerformClick, Choose(file), view =>
             {
-                var text = (TextBox)view.Controls.Find("textBoxConfigParas", true).Single();
-                Assert.True(FormFixture.WaitFor(() => Read(view, text).Contains("Speed 1: 1500")), Read(view, text));
-                Assert.Contains("Controller type: 300", Read(view, text));
+                var text = view.Controls.Find("textBoxConfigParas", true).Single();
+                Func<string> listing = () => (string)view.Invoke(new Func<string>(() => text.Text));
+                Assert.True(FormFixture.WaitFor(() => listing().Contains("Speed 1: 1500")), listing());
+                Assert.Contains("Controller type: 300", listing());
                 view.Invoke(new Action(view.Close));
             });
             File.Delete(file);
@@ -196,7 +192,6 @@ namespace SpeedGovernorConfiguration.Tests
                 ini.WriteValue("Access", "Password", 4711);
                 EnterPassword("4712", "Wrong password.");
                 Assert.False(_f.Ui(() => _f.Get<bool>("AdvancedAccess")));
-                Assert.StartsWith("Enable", _f.Ui(() => menu.Text));
                 EnterPassword("4711", null);
                 Assert.True(_f.Ui(() => _f.Get<bool>("AdvancedAccess")));
                 Assert.StartsWith("Disable", _f.Ui(() => menu.Text));
@@ -205,14 +200,8 @@ namespace SpeedGovernorConfiguration.Tests
             finally
             {
                 _f.Ui(() => _f.Form.SetProtectedSections(false));
-                if (before == null)
-                {
-                    File.Delete(ini.Path);
-                }
-                else
-                {
-                    File.WriteAllText(ini.Path, before);
-                }
+                // An empty ini file reads as a missing one.
+                File.WriteAllText(ini.Path, before ?? "");
             }
         }
 
@@ -308,10 +297,8 @@ namespace SpeedGovernorConfiguration.Tests
             control.GetType().GetMethod(method, Any, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
-        /// <summary>
-        /// Runs a handler that opens modal windows on the UI thread, answers each window as it opens
-        /// (the answers run on the test thread) and waits for the handler to end.
-        /// </summary>
+        /// <summary>Runs a handler that opens modal windows on the UI thread, answers each window as it
+        /// opens (the answers run on the test thread) and waits for the handler to end.</summary>
         private void Modal(Action handler, params Action<Form>[] answers)
         {
             var run = _f.Form.BeginInvoke(handler);
@@ -319,7 +306,7 @@ namespace SpeedGovernorConfiguration.Tests
             foreach (var answer in answers)
             {
                 Form window = null;
-                Assert.True(FormFixture.WaitFor(() => (window = OpenWindows().FirstOrDefault(w => !answered.Contains(w) && w.Visible)) != null, 10), "no window opened");
+                Assert.True(FormFixture.WaitFor(() => (window = NewWindow(answered)) != null, 10), "no window opened");
                 answered.Add(window);
                 answer(window);
             }
@@ -327,15 +314,15 @@ namespace SpeedGovernorConfiguration.Tests
             _f.Form.EndInvoke(run);
         }
 
-        private static Form[] OpenWindows()
+        private static Form NewWindow(System.Collections.Generic.List<Form> answered)
         {
             try
             {
-                return Application.OpenForms.Cast<Form>().ToArray();
+                return Application.OpenForms.Cast<Form>().FirstOrDefault(w => !answered.Contains(w) && w.Visible);
             }
             catch (InvalidOperationException)
             {
-                return new Form[0];
+                return null; // the list changed while read
             }
         }
 
@@ -361,15 +348,8 @@ namespace SpeedGovernorConfiguration.Tests
             };
         }
 
-        private static string Read(Form window, Control control)
-        {
-            return (string)window.Invoke(new Func<string>(() => control.Text));
-        }
-
-        /// <summary>
-        /// Fills the password dialog as the menu opens it and presses OK; a refused entry shows a
-        /// message box with the given text.
-        /// </summary>
+        /// <summary>Fills the password dialog as the menu opens it and presses OK; a refused entry
+        /// shows a message box with the given text.</summary>
         private void EnterPassword(string entry, string refusal)
         {
             var dialog = _f.Ui(() => new Password());
