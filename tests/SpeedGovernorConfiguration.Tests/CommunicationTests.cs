@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseTerm;
+using Modbus.Hardware.Windows.Terminal;
+using Modbus.Windows.Terminal;
+using ReadConfig;
+using Xunit;
+
+namespace SpeedGovernorConfiguration.Tests
+{
+    [Collection("Form")]
+    public class CommunicationTests
+    {
+        // A slave on a pty linked as COM9: the identification answer first with a damaged CRC, then
+        // as exception 2, then not at all, then right; any later frame is echoed as a write reply.
+        // Each frame received is printed in hex.
+        private const string FakeSlave = @"
+import os, select, tty
+def crc(d):
+    c = 0xFFFF
+    for b in d:
+        c ^= b
+        for _ in range(8):
+            c = (c >> 1) ^ 0xA001 if c & 1 else c >> 1
+    return bytes((c & 0xFF, c >> 8))
+m, s = os.openpty()
+tty.setraw(s)
+if os.path.lexists('COM9'):
+    os.remove('COM9')
+os.symlink(os.ttyname(s), 'COM9')
+ident = bytes((1, 4, 4, 0, 222, 0, 110))
+replies = [ident + bytes(b ^ 0xFF for b in crc(ident)), bytes((1, 0x84, 2)) + crc(bytes((1, 0x84, 2))), b'', ident + crc(ident)]
+print('READY', flush=True)
+while True:
+    f = os.read(m, 512)
+    while select.select([m], [], [], 0.02)[0]:
+        f += os.read(m, 512)
+    print(f.hex(' ').upper(), flush=True)
+    os.write(m, replies.pop(0) if replies else f[:6] + crc(f[:6]))
+";
+
+        private readonly FormFixture _f;
+
+        public CommunicationTests(FormFixture f)
+        {
+            _f = f;
+        }
+
+        [Fact]
+        public void HidControllerIsIdentifiedShownAndReattached()
+        {
+            try
+            {
+                _f.StartSimulator("--link hid --pid 0xF0C7 --type 1000 --firmware 175");
+                _f.Eventually("USB HID", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+                _f.Eventually("HSG100", () => _f.StatusText("toolStripStatusLabelControllerTypeValue"));
+                Assert.Equal("V 1.75", _f.StatusText("toolStripStatusLabelVersionValue"));
+                _f.Eventually("1500", () => _f.Get<TextBox>("textBoxRequestedSpeed").Text);
+                // Input register 57, the actuator position, is only read for the HSG family (8 registers).
+                _f.Eventually(true, () => Math.Abs(_f.Get<PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget>("indicatorWidgetActuatorPosition").Value - 45.5) < 5);
+
+                _f.StopSimulator();
+                _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+                Assert.Equal("", _f.StatusText("toolStripStatusLabelControllerTypeValue"));
+
+                _f.StartSimulator("--link hid --pid 0xF0C7 --type 1000 --firmware 175");
+                _f.Eventually("USB HID", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+                _f.Eventually("HSG100", () => _f.StatusText("toolStripStatusLabelControllerTypeValue"));
+            }
+            finally
+            {
+                _f.StopSimulator();
+            }
+            _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+        }
+
+        [Fact]
+        public void ValueWrittenFromFormReachesDeviceAndInUseFlagFollowsConnection()
+        {
+            try
+            {
+                _f.StartSimulator("--link serial --type 110 --firmware 222");
+                _f.Eventually("1500", () => _f.Get<NumericUpDown>("numericUpDownSpeed1").Text);
+                Assert.Equal("1", Main.BaseTerm.ini.ReadValue("PID", "10", ""));
+
+                // The user enters the box, types a value and tabs out.
+                var box = _f.Get<NumericUpDown>("numericUpDownSpeed1");
+                _f.Call("numericUpDownBox_Enter", box, EventArgs.Empty);
+                _f.Ui(() => box.Text = "1600");
+                _f.Call("numericUpDownBox_Leave", box, EventArgs.Empty);
+
+                _f.Eventually("Speed 1 written", () => _f.StatusText("toolStripStatusLabelModbusInfo"));
+                // The simulator's requested speed follows its Speed 1 register.
+                _f.Eventually("1600", () => _f.Get<TextBox>("textBoxRequestedSpeed").Text);
+                _f.Eventually("1600", () => box.Text);
+            }
+            finally
+            {
+                _f.StopSimulator();
+            }
+            _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+            _f.Eventually("0", () => Main.BaseTerm.ini.ReadValue("PID", "10", ""));
+        }
+
+        [Fact]
+        public void TerminalReportsCrcErrorExceptionAndTimeoutInRedAndGoesOn()
+        {
+            var slave = Process.Start(new ProcessStartInfo("python3", "-")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                WorkingDirectory = FormFixture.Folder,
+            });
+            slave.StandardInput.Write(FakeSlave);
+            slave.StandardInput.Close();
+            var term = new ModbusTerminal(new CommSettings { port = "COM9:" });
+            var info = new List<string>();
+            ushort[] identity = null;
+            term.ModbusInfoChanged += (text, color) => info.Add(text + (color == Color.Red ? " (red)" : ""));
+            term.ControllerTypeChanged += data => identity = data;
+            try
+            {
+                Assert.Equal("READY", slave.StandardOutput.ReadLine());
+                Assert.True(term.Open());
+                for (int i = 0; i < 4; i++)
+                {
+                    term.SendCommand();
+                }
+                Assert.Equal(new[] { "Modbus CRC error (red)", "Modbus exception 2 (red)", "No response from controller (red)" }, info);
+                Assert.Equal(new ushort[] { 222, 110 }, identity);
+
+                // A write queued by the form goes first once the controller is identified.
+                typeof(Main).GetMethod("PutWriteSingleRegisterInQueue", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { (ushort)60, UpdatedItems.Speed1Write, (ushort)1600 });
+                term.SendCommand();
+                Assert.EndsWith(" written", info[3]);
+
+                // On the wire: CRC low byte first; the write's byte count once.
+                for (int i = 0; i < 4; i++)
+                {
+                    Assert.Equal("01 04 00 36 00 02 91 C5", slave.StandardOutput.ReadLine());
+                }
+                Assert.Equal("01 10 00 3C 00 01 02 06 40 A1 3C", slave.StandardOutput.ReadLine());
+            }
+            finally
+            {
+                term.Close();
+                slave.Kill();
+                slave.WaitForExit(5000);
+                File.Delete(Path.Combine(FormFixture.Folder, "COM9"));
+            }
+        }
+
+        [Fact]
+        public void OverSpeedAndOverCurrentBitsAreShownInRed()
+        {
+            try
+            {
+                _f.StartSimulator("--link serial --over-speed --over-current");
+                _f.Eventually(Color.Red, () => _f.Get<Label>("labelOverSpeedLed").ForeColor);
+                _f.Eventually(Color.Red, () => _f.Get<Label>("labelOverCurrentLed").ForeColor);
+                // Both messages come with each poll; over current is set last.
+                _f.Eventually("Over current.", () => _f.StatusText("toolStripStatusLabelModbusInfo"));
+                Assert.Equal(Color.Red, _f.Ui(() => _f.Get<ToolStripStatusLabel>("toolStripStatusLabelModbusInfo").ForeColor));
+            }
+            finally
+            {
+                _f.StopSimulator();
+            }
+            _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+        }
+
+        [Fact]
+        public void SavedValuesAndIniFileKeepTheirRules()
+        {
+            // The configuration file's hex Values: ByteArrayToString and the form's reader are inverses.
+            var bytes = new byte[] { 0x0B, 0xB8, 0x00, 0xFF, 0x7A };
+            Assert.Equal("0BB800FF7A", ModbusUtility.ByteArrayToString(bytes));
+            Assert.Equal(bytes, Main.StringToByteArray(ModbusUtility.ByteArrayToString(bytes)));
+
+            string folder = Path.Combine(Path.GetTempPath(), "tcomm-" + Guid.NewGuid().ToString("N"));
+            var ini = new IniFile(Path.Combine(folder, "data", "BaseTerm.ini"));
+            try
+            {
+                Assert.Equal("none", ini.ReadValue("PID", "10", "none"));
+                ini.WriteValue("PID", "10", 1);
+                ini.WriteValue("Access", "10", 5);
+                ini.WriteValue("pid", "10", 0);
+                ini.WriteValue("PID", "61639", 1);
+                Assert.Equal("0", ini.ReadValue("Pid", "10", ""));
+                Assert.Equal("5", ini.ReadValue("ACCESS", "10", ""));
+                Assert.Equal("1", ini.ReadValue("PID", "61639", ""));
+                Assert.Equal("none", ini.ReadValue("PID", "11", "none"));
+                Assert.Equal(new[] { "[PID]", "10=0", "61639=1", "[Access]", "10=5" }, File.ReadAllLines(ini.Path));
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+    }
+}
