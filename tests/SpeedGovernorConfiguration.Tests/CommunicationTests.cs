@@ -80,34 +80,6 @@ while True:
         }
 
         [Fact]
-        public void ValueWrittenFromFormReachesDeviceAndInUseFlagFollowsConnection()
-        {
-            try
-            {
-                _f.StartSimulator("--link serial --type 110 --firmware 222");
-                _f.Eventually("1500", () => _f.Get<NumericUpDown>("numericUpDownSpeed1").Text);
-                Assert.Equal("1", Main.BaseTerm.ini.ReadValue("PID", "10", ""));
-
-                // The user enters the box, types a value and tabs out.
-                var box = _f.Get<NumericUpDown>("numericUpDownSpeed1");
-                _f.Call("numericUpDownBox_Enter", box, EventArgs.Empty);
-                _f.Ui(() => box.Text = "1600");
-                _f.Call("numericUpDownBox_Leave", box, EventArgs.Empty);
-
-                _f.Eventually("Speed 1 written", () => _f.StatusText("toolStripStatusLabelModbusInfo"));
-                // The simulator's requested speed follows its Speed 1 register.
-                _f.Eventually("1600", () => _f.Get<TextBox>("textBoxRequestedSpeed").Text);
-                _f.Eventually("1600", () => box.Text);
-            }
-            finally
-            {
-                _f.StopSimulator();
-            }
-            _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
-            _f.Eventually("0", () => Main.BaseTerm.ini.ReadValue("PID", "10", ""));
-        }
-
-        [Fact]
         public void TerminalReportsCrcErrorExceptionAndTimeoutInRedAndGoesOn()
         {
             var slave = Process.Start(new ProcessStartInfo("python3", "-")

@@ -22,6 +22,8 @@ namespace SpeedGovernorConfiguration.Tests
                 _f.Eventually("COM7", () => _f.StatusText("toolStripStatusLabelPortInfo"));
                 _f.Eventually("SG100", () => _f.StatusText("toolStripStatusLabelControllerTypeValue"));
                 Assert.Equal("V 2.22", _f.StatusText("toolStripStatusLabelVersionValue"));
+                // The serial unit (product id 10) is marked in use in the ini file while connected.
+                Assert.Equal("1", Main.BaseTerm.ini.ReadValue("PID", "10", ""));
                 // Speed 1 (holding register 60) and the requested speed (input register 52).
                 _f.Eventually("1500", () => _f.Get<NumericUpDown>("numericUpDownSpeed1").Text);
                 _f.Eventually("1500", () => _f.Get<TextBox>("textBoxRequestedSpeed").Text);
@@ -31,6 +33,7 @@ namespace SpeedGovernorConfiguration.Tests
                 _f.StopSimulator();
             }
             _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+            _f.Eventually("0", () => Main.BaseTerm.ini.ReadValue("PID", "10", ""));
         }
     }
 }

@@ -38,6 +38,7 @@ namespace SpeedGovernorConfiguration.Tests
             {
                 var speed1 = _f.Get<NumericUpDown>("numericUpDownSpeed1");
                 Type(speed1, "1700");
+                _f.Eventually("Speed 1 written", () => _f.StatusText("toolStripStatusLabelModbusInfo"));
                 // Speed 1 is the requested speed the controller reports back.
                 _f.Eventually(1700, () => Register(60));
                 _f.Eventually("1700", () => _f.Get<TextBox>("textBoxRequestedSpeed").Text);
