@@ -27,6 +27,8 @@ namespace SpeedGovernorConfiguration.Tests
                 Directory.Delete(Path.Combine(Folder, "c:"), true);
             }
             File.Delete(Path.Combine(Folder, "usbdevices.txt"));
+            // Mono's file dialogs fall back to the desktop folder and refuse to work when it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             var shown = new ManualResetEvent(false);
             var ui = new Thread(() =>
             {

@@ -330,7 +330,7 @@ namespace SpeedGovernorConfiguration.Tests
         /// <summary>Answers a file dialog (Mono's is a managed form) with the path, as a user typing it.</summary>
         private static Action<Form> Choose(string path)
         {
-            return window => window.Invoke(new Action(() =>
+            return window => window.BeginInvoke(new Action(() =>
             {
                 var dialog = window.GetType().GetField("owner", Any).GetValue(window);
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
