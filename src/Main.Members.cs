@@ -35,10 +35,8 @@ namespace SpeedGovernorConfiguration
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
 
-        // Must exist before the form gets its first window message, because WndProc hands every
-        // message to it.
-        USBClass USBPort = new USBClass();
-        USBClass.DeviceProperties _usbDeviceProperties = new USBClass.DeviceProperties();
+        USBClass USBPort;
+        USBClass.DeviceProperties _usbDeviceProperties;
         usbReferenceDevice _theReferenceUsbDevice;
         WiringPicture _bigWiringPicture;
 
