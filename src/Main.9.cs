@@ -877,14 +877,10 @@ namespace SpeedGovernorConfiguration
          using (StreamReader read = new StreamReader(dialog.FileName ))
         {
             
-            // The first line read here is discarded, and the next ReadLine skips the column
-            // header, so data starts on the third line.
-            str = read.ReadLine();
-
             Indication_Range_Hist = 0;
             string[] ToArray = { };
             char[] delimiterChar = { ';' };
-            // header of record
+            // The column header is discarded, so data starts on the second line.
            str = read.ReadLine();
            while ((str = read.ReadLine()) != null)
             {

@@ -294,10 +294,11 @@ namespace SpeedGovernorConfiguration
                     PutWriteSingleRegisterInQueue((ushort)(hsgType ? 79 : 73), UpdatedItems.NoLoadCurrentWrite, Scaled(value, currentDecimals));
                     break;
                 case 24:
-                    PutWriteSingleRegisterInQueue(74, UpdatedItems.AccelerationTimeWrite, raw);
+                    // SHSG100 and SMSG100 keep acceleration and deceleration at 81/82, in the advanced block.
+                    PutWriteSingleRegisterInQueue((ushort)(DeviceControllerType == ControllerType.SHSG100 || DeviceControllerType == ControllerType.SMSG100 ? 81 : 74), UpdatedItems.AccelerationTimeWrite, raw);
                     break;
                 case 25:
-                    PutWriteSingleRegisterInQueue(75, UpdatedItems.DecelerationTimeWrite, raw);
+                    PutWriteSingleRegisterInQueue((ushort)(DeviceControllerType == ControllerType.SHSG100 || DeviceControllerType == ControllerType.SMSG100 ? 82 : 75), UpdatedItems.DecelerationTimeWrite, raw);
                     break;
                 case 27:
                     // Packs the bias voltage with the advanced option bits.

@@ -64,23 +64,10 @@ namespace SpeedGovernorConfiguration
             textBoxPassword.Focus();
         }
 
-        /// <summary>
-        /// Compares every character whatever the first difference, so the time taken does not
-        /// tell how much of the entry was right. An empty expected value never matches.
-        /// </summary>
+        /// <summary>An empty expected value never matches.</summary>
         private static bool SameText(string entered, string expected)
         {
-            if (expected.Length == 0)
-            {
-                return false;
-            }
-
-            int diff = entered.Length ^ expected.Length;
-            for (int i = 0; i < entered.Length; i++)
-            {
-                diff |= entered[i] ^ expected[i % expected.Length];
-            }
-            return diff == 0;
+            return expected.Length != 0 && entered == expected;
         }
 
         private void InitializeComponent()

@@ -220,8 +220,9 @@ namespace SpeedGovernorConfiguration
             }
             if (initType == 1)
             {
-                // This reads 6 registers starting right after a full first chunk, at 50 + 27 = 77.
-                RequestedItems.Add(new RequestedItem(3, (ushort)(HoldingRegisterStartId + MaxHoldingRegisterRequestLength), 6, HSG100AdvancedOptions));
+                // This reads 6 registers from 79, where the no-load position is written: 79 no-load
+                // position, 80 the advanced option word, 81/82 acceleration and deceleration.
+                RequestedItems.Add(new RequestedItem(3, (ushort)(HoldingRegisterStartId + 29), 6, HSG100AdvancedOptions));
             }
             else if (initType == 2)
             {

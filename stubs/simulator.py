@@ -16,9 +16,12 @@ import argparse, fcntl, math, os, random, select, signal, socket, struct, time, 
 TABLE = 'usbdevices.txt'
 VID = 0x04D8
 SERIAL_PID = 10
-# Start values of the holding block at 50 (an SG100 with a sensible set-up); 77..99 start at 0.
-HOLDING = [3000, 0x3250, 100, 100, 600, 10, 10, 900, 1600, 1500, 1500, 0x0078, 50, 100, 150, 50, 100,
-           150, 0x0064, 10, 0x101E, 2500, 0, 1000, 10, 10, 0x3201]
+# Start values of the holding block at 50 (an SG100 with a sensible set-up); the registers after it start at 0.
+HOLDING = [3000, 0x3250, 100, 50, 600, 10, 10, 900, 1600, 1500, 1500, 0x0078, 50, 100, 150, 50, 100,
+           150, 0x0064, 10, 0x101E, 500, 0, 100, 10, 10, 0x3201]
+# The HSG family and SMSG100 (type codes 1000..4000): full-load position 71, PID sets at 73..78,
+# no-load position 79, option word 80, acceleration/deceleration 81/82, holding current in 69's high byte.
+HOLDING_HSG = HOLDING[:19] + [0x320A, 0x101E, 850, 0, 50, 10, 10, 50, 100, 150, 150, 0x3201, 10, 10]
 
 
 def crc16(data):
@@ -46,7 +49,8 @@ def split_frame(buf):
 class Controller:
     def __init__(self, a):
         self.a = a
-        self.holding = {50 + i: (HOLDING[i] if i < len(HOLDING) else 0) for i in range(50)}
+        start = HOLDING_HSG if a.type in (1000, 2000, 3000, 4000) else HOLDING
+        self.holding = {50 + i: (start[i] if i < len(start) else 0) for i in range(50)}
         self.t0 = time.time()
         self.frames = 0
 
@@ -56,7 +60,7 @@ class Controller:
         speed = max(0, min(0x0FFF, int(req + 6 * math.sin(t * 1.3)) + random.randint(-2, 2)))
         status = speed | (0x8000 if self.a.over_speed else 0) | (0x2000 if self.a.over_current else 0)
         live = [16000 + int(1200 * math.sin(t * 0.7)), status, req, 2500 + int(150 * math.sin(t * 0.4)),
-                self.a.firmware, 0, 1234 + int(200 * math.sin(t * 0.9)), 455 + int(40 * math.sin(t * 0.3))]
+                self.a.firmware, 0, 450 + int(40 * math.sin(t * 0.9)), 455 + int(40 * math.sin(t * 0.3))]
         return {50 + i: v & 0xFFFF for i, v in enumerate(live)}
 
     def modbus(self, f):

@@ -64,6 +64,24 @@ while True:
                 // Input register 57, the actuator position, is only read for the HSG family (8 registers).
                 _f.Eventually(true, () => Math.Abs(_f.Get<PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget>("indicatorWidgetActuatorPosition").Value - 45.5) < 5);
 
+                // No Load Position (79) and the option word (80) are read back where they are written.
+                var noLoad = _f.Get<NumericUpDown>("numericUpDownNoLoadCurrent");
+                var latching = _f.Get<CheckBox>("cbOverspeedlatching");
+                _f.Ui(() => _f.Form.SetProtectedSections(true));
+                try
+                {
+                    _f.Type(noLoad, "12.5");
+                    _f.Eventually((ushort)125, () => _f.Get<ushort[]>("_configHSG100AdvancedRegisterValuesToSave")[0]);
+                    _f.Eventually("12.5", () => noLoad.Text);
+                    _f.Ui(() => FormFixture.Raise(latching, "OnClick", EventArgs.Empty));
+                    _f.Eventually(8, () => _f.Get<ushort[]>("_configHSG100AdvancedRegisterValuesToSave")[1] & 8);
+                    Assert.True(_f.Ui(() => latching.Checked));
+                }
+                finally
+                {
+                    _f.Ui(() => _f.Form.SetProtectedSections(false));
+                }
+
                 _f.StopSimulator();
                 _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
                 Assert.Equal("", _f.StatusText("toolStripStatusLabelControllerTypeValue"));
@@ -77,6 +95,27 @@ while True:
                 _f.StopSimulator();
             }
             _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+        }
+
+        [Fact]
+        public void ReferenceDeviceSelfTestsPassOnTheDeviceAndFailWithoutIt()
+        {
+            // A product id that the form does not claim, so the form leaves the device alone.
+            Assert.False(new usbReferenceDevice(0x04D8, 0x0001).test2());
+            _f.StartSimulator("--link hid --pid 0x0001");
+            var device = new usbReferenceDevice(0x04D8, 0x0001);
+            try
+            {
+                device.findTargetDevice();
+                Assert.True(device.isDeviceAttached);
+                Assert.Equal(new[] { true, true, true, true, true, true }, new[] { device.test1(), device.test2(), device.test3(), device.test4(), device.test5(), device.test6() });
+                Assert.NotEmpty(device.collectDebug());
+            }
+            finally
+            {
+                device.detachUsbDevice();
+                _f.StopSimulator();
+            }
         }
 
         [Fact]

@@ -74,6 +74,23 @@ namespace SpeedGovernorConfiguration.Tests
             Ui(() => typeof(Main).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args));
         }
 
+        /// <summary>Raises a control's event through its protected On... method, as Windows Forms does.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Enters the box, types the text and leaves it, as a user clicking elsewhere does.</summary>
+        public void Type(NumericUpDown box, string text)
+        {
+            Ui(() =>
+            {
+                Raise(box, "OnEnter", EventArgs.Empty);
+                box.Controls[1].Text = text;
+                Raise(box, "OnLeave", EventArgs.Empty);
+            });
+        }
+
         public static bool WaitFor(Func<bool> condition, int seconds = 20)
         {
             var until = DateTime.Now.AddSeconds(seconds);

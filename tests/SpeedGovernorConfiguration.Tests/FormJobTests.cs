@@ -5,6 +5,9 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using log4net;
+using log4net.Appender;
+using log4net.Config;
 using Xunit;
 
 namespace SpeedGovernorConfiguration.Tests
@@ -37,12 +40,12 @@ namespace SpeedGovernorConfiguration.Tests
             Connected(() =>
             {
                 var speed1 = _f.Get<NumericUpDown>("numericUpDownSpeed1");
-                Type(speed1, "1700");
+                _f.Type(speed1, "1700");
                 _f.Eventually("Speed 1 written", () => _f.StatusText("toolStripStatusLabelModbusInfo"));
                 // Speed 1 is the requested speed the controller reports back.
                 _f.Eventually(1700, () => Register(60));
                 _f.Eventually("1700", () => _f.Get<TextBox>("textBoxRequestedSpeed").Text);
-                Type(speed1, "9500");
+                _f.Type(speed1, "9500");
                 Assert.Equal("Value out of range (0 to 9000).", _f.StatusText("toolStripStatusLabelModbusInfo"));
                 Assert.Equal("1700", _f.Ui(() => speed1.Text));
                 Assert.Empty(UpdatedItems.WrittenItems);
@@ -59,7 +62,7 @@ namespace SpeedGovernorConfiguration.Tests
                 int mode = _f.Ui(() =>
                 {
                     combo.SelectedIndex = 1;
-                    Raise(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+                    FormFixture.Raise(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
                     return combo.Text[0] - '0';
                 });
                 // High byte the mode from the item text, low byte the gear teeth (120).
@@ -94,13 +97,13 @@ namespace SpeedGovernorConfiguration.Tests
                 var at = _f.Ui(() => new MouseEventArgs(MouseButtons.Left, 1, bar.Width / 4, bar.Height / 2, 0));
                 decimal mirrored = _f.Ui(() =>
                 {
-                    Raise(bar, "OnMouseDown", at);
+                    FormFixture.Raise(bar, "OnMouseDown", at);
                     return _f.Get<NumericUpDown>("numericUpDownPidGain1").Value;
                 });
                 int value = _f.Ui(() => bar.Value);
                 Assert.NotEqual(150, value);
                 Assert.Equal(value / 10m, mirrored);
-                _f.Ui(() => Raise(bar, "OnMouseUp", at));
+                _f.Ui(() => FormFixture.Raise(bar, "OnMouseUp", at));
                 // PID set 1 gain is register 67, in tenths as the bar holds it.
                 _f.Eventually((ushort)value, () => Register(67));
             });
@@ -117,7 +120,7 @@ namespace SpeedGovernorConfiguration.Tests
                 FormFixture.WaitFor(() => _f.Ui(() => load.Text) != "");
                 string measured = _f.Ui(() =>
                 {
-                    Raise(set, "OnClick", EventArgs.Empty);
+                    FormFixture.Raise(set, "OnClick", EventArgs.Empty);
                     return load.Text;
                 });
                 // Firmware 2.22 keeps currents in hundredths: register 71.
@@ -132,7 +135,7 @@ namespace SpeedGovernorConfiguration.Tests
             {
                 var restore = _f.Get<ToolStripMenuItem>("restoreStratUpValuesToolStripMenuItem");
                 _f.Eventually(true, () => restore.Enabled);
-                Type(_f.Get<NumericUpDown>("numericUpDownSpeed1"), "1800");
+                _f.Type(_f.Get<NumericUpDown>("numericUpDownSpeed1"), "1800");
                 _f.Eventually(1800, () => Register(60));
                 _f.Ui(() => restore.PerformClick());
                 _f.Eventually(1500, () => Register(60));
@@ -157,7 +160,7 @@ namespace SpeedGovernorConfiguration.Tests
                 // Register 60 (Speed 1) is the 11th of the hex values.
                 Assert.Equal("05DC", Regex.Match(xml, "<Values>(.*)</Values>").Groups[1].Value.Substring(40, 4).ToUpperInvariant());
 
-                Type(_f.Get<NumericUpDown>("numericUpDownSpeed1"), "1800");
+                _f.Type(_f.Get<NumericUpDown>("numericUpDownSpeed1"), "1800");
                 _f.Eventually(1800, () => Register(60));
                 Modal(load.PerformClick, Choose(file));
                 _f.Eventually(1500, () => Register(60));
@@ -220,7 +223,7 @@ namespace SpeedGovernorConfiguration.Tests
                     Assert.True(FormFixture.WaitFor(() => Points(_f.Get<Chart>("speedChart")).Length > 5), "the live chart gets no points");
                     Assert.All(Points(_f.Get<Chart>("speedChart")), speed => Assert.InRange(speed, 1490, 1510));
                     Clickable(record);
-                    Modal(() => Raise(record, "OnClick", EventArgs.Empty), Choose(file));
+                    Modal(() => FormFixture.Raise(record, "OnClick", EventArgs.Empty), Choose(file));
                     Assert.True(FormFixture.WaitFor(() => _f.Ui(() => _f.Get<int>("RecordCounter")) >= 5), "nothing is recorded");
                     Click(record);
                 }
@@ -235,14 +238,53 @@ namespace SpeedGovernorConfiguration.Tests
 
             var open = _f.Get<Button>("button_LoadHistFlie");
             Clickable(open);
-            Modal(() => Raise(open, "OnClick", EventArgs.Empty), Choose(file));
+            Modal(() => FormFixture.Raise(open, "OnClick", EventArgs.Empty), Choose(file));
             Assert.Equal(Path.GetFileName(file), _f.Ui(() => _f.Get<Label>("label_SelectedFile").Text));
-            // The loader reads the recorded speeds; it also skips the first row after the header.
-            var speeds = rows.Skip(1).Select(row => double.Parse(row.Split(';')[0])).ToArray();
-            var shown = Points(_f.Get<Chart>("chart_HistRec"));
-            Assert.InRange(shown.Length, speeds.Length - 1, speeds.Length);
-            Assert.Equal(speeds.Skip(speeds.Length - shown.Length), shown);
+            // The loader plots every recorded speed, the first sample after the header included.
+            Assert.Equal(rows.Skip(1).Select(row => double.Parse(row.Split(';')[0])), Points(_f.Get<Chart>("chart_HistRec")));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void IdentifiedControllerAsksForTheWiringPictureOfItsTypeAndFeature()
+        {
+            var log = new MemoryAppender();
+            BasicConfigurator.Configure(log);
+            try
+            {
+                // The SG100 on firmware 2.22 with no option set: the standard picture, without the "Pic_" prefix.
+                Connected(() => Assert.True(FormFixture.WaitFor(() => log.GetEvents().Any(e => e.RenderedMessage.StartsWith("UpdateWiringImage Name -> ")
+                    && e.RenderedMessage.EndsWith(@"\jpegs\Standard_50_100_200.jpg"))), "no wiring picture asked for"));
+            }
+            finally
+            {
+                LogManager.GetRepository().ResetConfiguration();
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheVersionAndExitFreesTheDevice()
+        {
+            string version = Regex.Match(_f.Ui(() => _f.Form.Text), @"V (\S+)").Groups[1].Value;
+            Modal(_f.Get<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick, box =>
+            {
+                Assert.EndsWith("Version " + version, (string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
+                box.Invoke(new Action(box.Close));
+            });
+            Connected(() =>
+            {
+                Assert.Equal("1", Main.BaseTerm.ini.ReadValue("PID", "10", ""));
+                // The window stays open for the other tests once its closing handlers have run.
+                FormClosingEventHandler stay = (s, e) => e.Cancel = true;
+                _f.Ui(() => _f.Form.FormClosing += stay);
+                _f.Ui(() => _f.Get<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick());
+                _f.Ui(() => _f.Form.FormClosing -= stay);
+                Assert.Equal("0", Main.BaseTerm.ini.ReadValue("PID", "10", ""));
+                _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+                // Online again, as at a new start, so that the device's removal closes the port.
+                _f.Call("Connect");
+                _f.Eventually("COM7", () => _f.StatusText("toolStripStatusLabelPortInfo"));
+            });
         }
 
         private ushort Register(int address)
@@ -257,17 +299,6 @@ namespace SpeedGovernorConfiguration.Tests
             {
                 var points = (System.Collections.IEnumerable)typeof(DataPointCollection).GetField("_points", Any).GetValue(chart.Series[0].Points);
                 return points.Cast<object>().Select(p => (double)p.GetType().GetField("Y").GetValue(p)).ToArray();
-            });
-        }
-
-        /// <summary>Enters the box, types the text and leaves it, as a user clicking elsewhere does.</summary>
-        private void Type(NumericUpDown box, string text)
-        {
-            _f.Ui(() =>
-            {
-                Raise(box, "OnEnter", EventArgs.Empty);
-                box.Controls[1].Text = text;
-                Raise(box, "OnLeave", EventArgs.Empty);
             });
         }
 
@@ -289,13 +320,7 @@ namespace SpeedGovernorConfiguration.Tests
         private void Click(Control control)
         {
             Clickable(control);
-            _f.Ui(() => Raise(control, "OnClick", EventArgs.Empty));
-        }
-
-        /// <summary>Raises a control's event through its protected On... method, as Windows Forms does.</summary>
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, Any, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+            _f.Ui(() => FormFixture.Raise(control, "OnClick", EventArgs.Empty));
         }
 
         /// <summary>Runs a handler that opens modal windows on the UI thread, answers each window as it
@@ -359,7 +384,7 @@ namespace SpeedGovernorConfiguration.Tests
                 dialog.InitSetupForm(_f.Form);
                 ((TextBox)dialog.Controls.Find("textBoxPassword", true).Single()).Text = entry;
             });
-            Action ok = () => Raise(dialog.Controls.Find("buttonOk", true).Single(), "OnClick", EventArgs.Empty);
+            Action ok = () => FormFixture.Raise(dialog.Controls.Find("buttonOk", true).Single(), "OnClick", EventArgs.Empty);
             if (refusal == null)
             {
                 _f.Ui(ok);
