@@ -246,6 +246,8 @@ namespace SpeedGovernorConfiguration
             bool hsgType = _controllerType == 1000 || _controllerType == 2000 || _controllerType == 3000 || _controllerType == 4000;
             int currentDecimals = hsgType ? 1 : (_firmwareVersion >= 240 ? 3 : 2);
             ushort raw = Scaled(value, 0);
+            // SHSG100 and SMSG100 keep acceleration and deceleration at 81/82, in the advanced block.
+            ushort accelRegister = (ushort)(DeviceControllerType == ControllerType.SHSG100 || DeviceControllerType == ControllerType.SMSG100 ? 81 : 74);
             switch (tag)
             {
                 case 1:
@@ -294,11 +296,10 @@ namespace SpeedGovernorConfiguration
                     PutWriteSingleRegisterInQueue((ushort)(hsgType ? 79 : 73), UpdatedItems.NoLoadCurrentWrite, Scaled(value, currentDecimals));
                     break;
                 case 24:
-                    // SHSG100 and SMSG100 keep acceleration and deceleration at 81/82, in the advanced block.
-                    PutWriteSingleRegisterInQueue((ushort)(DeviceControllerType == ControllerType.SHSG100 || DeviceControllerType == ControllerType.SMSG100 ? 81 : 74), UpdatedItems.AccelerationTimeWrite, raw);
+                    PutWriteSingleRegisterInQueue(accelRegister, UpdatedItems.AccelerationTimeWrite, raw);
                     break;
                 case 25:
-                    PutWriteSingleRegisterInQueue((ushort)(DeviceControllerType == ControllerType.SHSG100 || DeviceControllerType == ControllerType.SMSG100 ? 82 : 75), UpdatedItems.DecelerationTimeWrite, raw);
+                    PutWriteSingleRegisterInQueue((ushort)(accelRegister + 1), UpdatedItems.DecelerationTimeWrite, raw);
                     break;
                 case 27:
                     // Packs the bias voltage with the advanced option bits.

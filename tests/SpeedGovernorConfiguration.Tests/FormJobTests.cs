@@ -266,11 +266,8 @@ namespace SpeedGovernorConfiguration.Tests
         public void AboutShowsTheVersionAndExitFreesTheDevice()
         {
             string version = Regex.Match(_f.Ui(() => _f.Form.Text), @"V (\S+)").Groups[1].Value;
-            Modal(_f.Get<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick, box =>
-            {
-                Assert.EndsWith("Version " + version, (string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                box.Invoke(new Action(box.Close));
-            });
+            Modal(_f.Get<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick,
+                Close("About Speed Governor Configuration", "Speed Governor Configuration" + Environment.NewLine + "Version " + version));
             Connected(() =>
             {
                 Assert.Equal("1", Main.BaseTerm.ini.ReadValue("PID", "10", ""));
