@@ -431,6 +431,7 @@ namespace SpeedGovernorConfiguration
 										break;
 
 									case 7:
+										str5 = "Variable freq";
 										break;
 
 									case 8:

@@ -327,8 +327,12 @@ namespace SpeedGovernorConfiguration
 					case 6:
 						if (vs.Minor == 0)
 							operatingSystem = "Vista";
-						else
+						else if (vs.Minor == 1)
 							operatingSystem = "7";
+						else if (vs.Minor == 2)
+							operatingSystem = "8";
+						else
+							operatingSystem = "8.1";
 						break;
 					default:
 						break;
@@ -359,10 +363,12 @@ namespace SpeedGovernorConfiguration
 		/// </summary>
 		private int getOSArchitecture()
 		{
+			// A 32-bit process on a 64-bit OS finds the OS's architecture in PROCESSOR_ARCHITEW6432,
+			// since PROCESSOR_ARCHITECTURE reads "x86" there.
 			string pa =
+			  Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432") ??
 			  Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
-			// If the variable is missing or starts with "x86", the result is 32. For a 32-bit
-			// process on a 64-bit OS this variable reads "x86", so the result is also 32.
+			// If the variable is missing or starts with "x86", the result is 32.
 			return ((string.IsNullOrEmpty(pa) ||
 			  string.Compare(pa, 0, "x86", 0, 3, true) == 0) ? 32 : 64);
 		}
@@ -461,6 +467,7 @@ namespace SpeedGovernorConfiguration
 			comboBoxPositionMode.Items.Clear();
 			groupBoxChoperFreq.Visible = true;
 			numericUpDownSpeed3.DecimalPlaces = 0;
+			numericUpDownSpeed3.Increment = 1;
 
 			comboBoxPositionMode.Items.AddRange(ComboPosmode);
 			ledBulb_DualFuel.Visible = enableStatusDF;
@@ -1220,9 +1227,9 @@ namespace SpeedGovernorConfiguration
 		#endregion
 		#region Disconnect.
 		/// <summary>
-		/// Closing goes through SetComPort only while the serial port is marked available, so the
-		/// toggle there runs in the closing direction only when Tag is "1". The read timer is left
-		/// running when a HID device is still being polled.
+		/// Closing goes through SetComPort only while the serial port is marked available and
+		/// open (Tag "1"), so the toggle there runs in the closing direction only. The read timer
+		/// is left running when a HID device is still being polled.
 		/// </summary>
 		private void Disconnect()
 		{
@@ -1230,7 +1237,10 @@ namespace SpeedGovernorConfiguration
 			BaseTerm.ini.WriteValue("PID", SerialPid.ToString(), 0);	
 			if (_comportAvailable)
 			{
-				SetComPort();
+				if (buttonO.Tag.ToString() == "1")
+				{
+					SetComPort();
+				}
 				_comportAvailable = false;
 			}
 

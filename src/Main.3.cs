@@ -34,8 +34,7 @@ namespace SpeedGovernorConfiguration
             {
                 if (_theReferenceUsbDevice.isDeviceAttached == true)
                 {
-                    // This return skips mutex.ReleaseMutex(), so the mutex stays held by this
-                    // thread.
+                    mutex.ReleaseMutex();
                     return;
                 }
 
@@ -283,6 +282,7 @@ namespace SpeedGovernorConfiguration
                     BaseTerm.ini.WriteValue("PID", SerialPid.ToString(), 0);
                 }
                 this.Close();
+                return;
             }
             else if((DeviceControllerType != ControllerType.HSG100 && DeviceControllerType != ControllerType.SHSG100 && DeviceControllerType != ControllerType.SMHSG100 && DeviceControllerType != ControllerType.SMSG100 && _firmwareVersion >= 223 && _pidNo == 63425))
             {
@@ -291,6 +291,7 @@ namespace SpeedGovernorConfiguration
                     BaseTerm.ini.WriteValue("PID", SerialPid.ToString(), 0);
                 }
                 this.Close();
+                return;
             }
 
             
@@ -710,9 +711,12 @@ namespace SpeedGovernorConfiguration
 
             try
             {
-                // The image is loaded from file, so the file is held open while the image exists.
-                // On failure _currentImageName is not updated, so the load is retried next time.
+                // The image is loaded from file, so the file is held open while the image exists;
+                // the previous one is disposed once replaced. On failure _currentImageName is not
+                // updated, so the load is retried next time.
+                Image previous = groupBoxWiring.BackgroundImage;
                 groupBoxWiring.BackgroundImage = (Image)Image.FromFile(filename);
+                previous?.Dispose();
                 _currentImageName = filename;
             }
             catch (Exception ex)

@@ -138,7 +138,8 @@ namespace SpeedGovernorConfiguration
                 this.indicatorWidget_Speed.Value = (double)(dataArray[1] & 0x0FFF) / 10.0;
             }
 
-            _realSpeed = (ushort)(dataArray[1] & 0x0FFF);
+            // SG105 reports the measured speed in tenths, so the chart and its title get 52.3 for 523.
+            _realSpeed = (dataArray[1] & 0x0FFF) / (this.DeviceControllerType == ControllerType.SG105 ? 10.0 : 1.0);
             int BottomLimit = 0;
             // The chart centre is the requested speed rounded to the nearest hundred: "1523" gives
             // 1500, and "1550.0" gives 1600 because Math.Round rounds half to even (15.5 becomes

@@ -296,7 +296,7 @@ namespace SpeedGovernorConfiguration
 
         OnModbusInfoChanged("Done saving configuration file.", Color.Navy);
       }
-      catch (System.IO.IOException ex)
+      catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
       {
         MessageBox.Show(ex.Message);
         OnModbusInfoChanged("Failed saving configuration file.", Color.Red);
@@ -425,17 +425,18 @@ namespace SpeedGovernorConfiguration
                 // Values is only acted on after all five earlier elements were accepted in order
                 // (count 6). A file with its elements out of order, or with an unparsable number,
                 // is ignored silently here and then reported by the check after the loop.
-                if (!IsHex(valuesValue) || (elementCount != 6))
+                if (elementCount != 6)
                 {
                   break;
                 }
 
-                // The file is accepted only if four things hold. The controller type matches the
-                // connected device. The start address is 50. The length equals the length this
-                // device and firmware expect. The hex text has exactly 4 characters per register,
-                // for example 41 registers need 164 characters. On any mismatch nothing is queued
-                // and the user is warned.
-                if ((controllerType == _controllerType) &&
+                // The file is accepted only if five things hold. The values are hex. The controller
+                // type matches the connected device. The start address is 50. The length equals the
+                // length this device and firmware expect. The hex text has exactly 4 characters per
+                // register, for example 41 registers need 164 characters. On any mismatch nothing is
+                // queued and the user is warned.
+                if (IsHex(valuesValue) &&
+                    (controllerType == _controllerType) &&
                     (50 == totalLength) &&
                     (writeRegLegth == regLength) &&
                     ((valuesValue.Length == regLength * 4)))
@@ -973,8 +974,6 @@ namespace SpeedGovernorConfiguration
     {
       double mult = Math.Pow(10.0, digits);
       // This truncates toward zero rather than rounding. For example, Truncate(2.39, 1) gives 2.3.
-      // It lets the LED readout match values reached by repeated 0.1 steps, which can land just
-      // below a tenth.
       return Math.Truncate(mult * value) / mult;
     }
 
@@ -986,62 +985,62 @@ namespace SpeedGovernorConfiguration
       {
         case 0:
           indicatorWidgetDer2.Value -= 0.1;
-          indicatorWidgetLedDer2.Value = Truncate(indicatorWidgetDer2.Value, 1);
+          indicatorWidgetLedDer2.Value = Math.Round(indicatorWidgetDer2.Value, 1);
           break;
 
         case 1:
           indicatorWidgetDer2.Value += 0.1;
-          indicatorWidgetLedDer2.Value = Truncate(indicatorWidgetDer2.Value, 1);
+          indicatorWidgetLedDer2.Value = Math.Round(indicatorWidgetDer2.Value, 1);
           break;
 
         case 2:
           indicatorWidgetInt2.Value -= 0.1;
-          indicatorWidgetLedInt2.Value = Truncate(indicatorWidgetInt2.Value, 1);
+          indicatorWidgetLedInt2.Value = Math.Round(indicatorWidgetInt2.Value, 1);
           break;
 
         case 3:
           indicatorWidgetInt2.Value += 0.1;
-          indicatorWidgetLedInt2.Value = Truncate(indicatorWidgetInt2.Value, 1);
+          indicatorWidgetLedInt2.Value = Math.Round(indicatorWidgetInt2.Value, 1);
           break;
 
         case 4:
           indicatorWidgetGain2.Value -= 0.1;
-          indicatorWidgetLedGain2.Value = Truncate(indicatorWidgetGain2.Value, 1);
+          indicatorWidgetLedGain2.Value = Math.Round(indicatorWidgetGain2.Value, 1);
           break;
 
         case 5:
           indicatorWidgetGain2.Value += 0.1;
-          indicatorWidgetLedGain2.Value = Truncate(indicatorWidgetGain2.Value, 1);
+          indicatorWidgetLedGain2.Value = Math.Round(indicatorWidgetGain2.Value, 1);
           break;
 
         case 6:
           indicatorWidgetDer1.Value -= 0.1;
-          indicatorWidgetLedDer1.Value = Truncate(indicatorWidgetDer1.Value, 1);
+          indicatorWidgetLedDer1.Value = Math.Round(indicatorWidgetDer1.Value, 1);
           break;
 
         case 7:
           indicatorWidgetDer1.Value += 0.1;
-          indicatorWidgetLedDer1.Value = Truncate(indicatorWidgetDer1.Value, 1);
+          indicatorWidgetLedDer1.Value = Math.Round(indicatorWidgetDer1.Value, 1);
           break;
 
         case 8:
           indicatorWidgetInt1.Value -= 0.1;
-          indicatorWidgetLedInt1.Value = Truncate(indicatorWidgetInt1.Value, 1);
+          indicatorWidgetLedInt1.Value = Math.Round(indicatorWidgetInt1.Value, 1);
           break;
 
         case 9:
           indicatorWidgetInt1.Value += 0.1;
-          indicatorWidgetLedInt1.Value = Truncate(indicatorWidgetInt1.Value, 1);
+          indicatorWidgetLedInt1.Value = Math.Round(indicatorWidgetInt1.Value, 1);
           break;
 
         case 10:
           indicatorWidgetGain1.Value -= 0.1;
-          indicatorWidgetLedGain1.Value = Truncate(indicatorWidgetGain1.Value, 1);
+          indicatorWidgetLedGain1.Value = Math.Round(indicatorWidgetGain1.Value, 1);
           break;
 
         case 11:
           indicatorWidgetGain1.Value += 0.1;
-          indicatorWidgetLedGain1.Value = Truncate(indicatorWidgetGain1.Value, 1);
+          indicatorWidgetLedGain1.Value = Math.Round(indicatorWidgetGain1.Value, 1);
           break;
       }
     }

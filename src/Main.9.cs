@@ -31,22 +31,22 @@ namespace SpeedGovernorConfiguration
             switch (tag)
             {
                 case 0:
-                    indicatorWidgetLedDer2.Value = Truncate(indicatorWidgetDer2.Value, 1);
+                    indicatorWidgetLedDer2.Value = Math.Round(indicatorWidgetDer2.Value, 1);
                     break;
                 case 1:
-                    indicatorWidgetLedInt2.Value = Truncate(indicatorWidgetInt2.Value, 1);
+                    indicatorWidgetLedInt2.Value = Math.Round(indicatorWidgetInt2.Value, 1);
                     break;
                 case 2:
-                    indicatorWidgetLedGain2.Value = Truncate(indicatorWidgetGain2.Value, 1);
+                    indicatorWidgetLedGain2.Value = Math.Round(indicatorWidgetGain2.Value, 1);
                     break;
                 case 3:
-                    indicatorWidgetLedDer1.Value = Truncate(indicatorWidgetDer1.Value, 1);
+                    indicatorWidgetLedDer1.Value = Math.Round(indicatorWidgetDer1.Value, 1);
                     break;
                 case 4:
-                    indicatorWidgetLedInt1.Value = Truncate(indicatorWidgetInt1.Value, 1);
+                    indicatorWidgetLedInt1.Value = Math.Round(indicatorWidgetInt1.Value, 1);
                     break;
                 case 5:
-                    indicatorWidgetLedGain1.Value = Truncate(indicatorWidgetGain1.Value, 1);
+                    indicatorWidgetLedGain1.Value = Math.Round(indicatorWidgetGain1.Value, 1);
                     break;
             }
         }
@@ -132,14 +132,14 @@ namespace SpeedGovernorConfiguration
                                     String data = reader.ReadString();
 
                                     // Values are only used once all six earlier steps have
-                                    // succeeded; hex that arrives earlier is ignored.
-                                    if (IsHex(data) && currCheckOrder == 6)
+                                    // succeeded; values that arrive earlier are ignored.
+                                    if (currCheckOrder == 6)
                                     {
                                         // Each 16-bit register is four hex characters, so a block
                                         // of 10 registers starting at 50 needs exactly 40
-                                        // characters of data; any other start address or length is
-                                        // rejected as the wrong format.
-                                        if (50 == holdingRegStartAddr && (data.Length) == holdingRegLen * 4)
+                                        // characters of data; text that is not hex, or any other
+                                        // start address or length, is rejected as the wrong format.
+                                        if (IsHex(data) && 50 == holdingRegStartAddr && (data.Length) == holdingRegLen * 4)
                                         {
                                             byte[] arrayOfBytes = StringToByteArray(data);
                                             FormConfigurationView viewForm = new FormConfigurationView();
@@ -450,10 +450,11 @@ namespace SpeedGovernorConfiguration
 
         private void comboBoxCanProtocol_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            // Committing the same index that was selected when the box got focus sends nothing to
-            // the device.
+            // Committing the same index as the last one selected or committed sends nothing to the
+            // device.
             if (_comboBoxCanProtocolIndex == comboBoxCanProtocol.SelectedIndex)
                 return;
+            _comboBoxCanProtocolIndex = comboBoxCanProtocol.SelectedIndex;
 
             // Older HSG-family firmware (below 151) and SMSG100 keep the CAN protocol as a
             // frequency channel inside the checkbox write instead of the advanced options
@@ -772,6 +773,7 @@ namespace SpeedGovernorConfiguration
             _bigWiringPicture.InitSetupForm(position.X, position.Y, size.Width, size.Height, _currentImageName);
             
              _bigWiringPicture.ShowDialog();
+             _bigWiringPicture.Dispose();
         }
 
         private void groupBoxWiring_Leave(object sender, EventArgs e)
@@ -830,13 +832,14 @@ namespace SpeedGovernorConfiguration
                     button_clearPoints.Visible = true;
                     return;
                 }
+                // The writer stays open while recording and is closed only by the stop branch;
+                // each line holds semicolon-separated fields in the order of the header. Recording
+                // is on only once the file is open.
+                RecordWriter = File.CreateText(dialog.FileName);
                 RecWR_ON = true;
                 toolStripStatusRecord.Text = "RECORDING";
                 Button_Record.BackgroundImage = Resources.Stop_blue;
                 UpdatedItems.ConfigurationSaveFilePath = dialog.FileName;
-                // The writer stays open while recording and is closed only by the stop branch;
-                // each line holds semicolon-separated fields in the order of the header.
-                RecordWriter = File.CreateText(dialog.FileName);
                 RecordCounter = 0;
                 button_clearPoints.Visible = false;
                 RecordWriter.WriteLine("Actual Speed;Requested Speed;Speed Control Voltage;TimeStamp");

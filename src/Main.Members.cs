@@ -65,7 +65,7 @@ namespace SpeedGovernorConfiguration
         ushort REG40069 = 0;
         ushort REG40070 = 0;
         ushort _speedSelection = 0;
-        ushort _realSpeed = 0;
+        double _realSpeed = 0;
         ushort PresScale = 0;
         double PWM_signal = 0;
         string LabelInstr = "";

@@ -112,7 +112,7 @@ namespace SpeedGovernorConfiguration
             WindowState = System.Windows.Forms.FormWindowState.Maximized;
 
             // The title carries the entry assembly version, so it changes with every build.
-            this.Text = "Speed Governor Configuration   V " + System.Reflection.Assembly.GetEntryAssembly().GetName().Version + " (for low resolution screen)";
+            this.Text = "Speed Governor Configuration   V " + System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
             // textBoxSpeed2 is taken out of the speed panel but still gets a font below, so it
             // stays usable elsewhere.
             tableLayoutPanelSpeedParas.Controls.Remove(textBoxSpeed2);
@@ -425,9 +425,9 @@ namespace SpeedGovernorConfiguration
             _freqWeight.Add("RadioButton130", 5);
             _freqWeight.Add("RadioButton150", 6);
             _freqWeight.Add("RadioButton190", 8);
-            // Counts other running copies of this program whose window title matches exactly. The
-            // title is built without the " (for low resolution screen)" suffix and is compared
-            // trimmed, so this form's own longer title does not match.
+            // Counts other running copies of this program whose window title matches exactly: the
+            // title every copy shows until a controller is identified, compared trimmed. This
+            // form's own window does not exist yet, so it is not counted.
             var runningProcesses = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
             int winCount = 0;
             string title = "Speed Governor Configuration   V " + System.Reflection.Assembly.GetEntryAssembly().GetName().Version;

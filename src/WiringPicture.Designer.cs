@@ -10,6 +10,11 @@ namespace SpeedGovernorConfiguration
             {
                 components.Dispose();
             }
+            // The picture is loaded from file when shown; disposing it frees the file and its memory.
+            if (disposing && (BackgroundImage != null))
+            {
+                BackgroundImage.Dispose();
+            }
             base.Dispose(disposing);
         }
 

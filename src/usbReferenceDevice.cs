@@ -179,7 +179,7 @@ namespace SpeedGovernorConfiguration
                     }
                 }
             }
-            return true;
+            return result;
         }
 
         public Boolean test5()

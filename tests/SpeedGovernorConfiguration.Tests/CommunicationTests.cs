@@ -76,11 +76,31 @@ while True:
                     _f.Ui(() => FormFixture.Raise(latching, "OnClick", EventArgs.Empty));
                     _f.Eventually(8, () => _f.Get<ushort[]>("_configHSG100AdvancedRegisterValuesToSave")[1] & 8);
                     Assert.True(_f.Ui(() => latching.Checked));
+
+                    // The CAN protocol (bit 1 of 80) changed and changed back while the box keeps focus.
+                    var can = _f.Get<ComboBox>("comboBoxCanProtocol");
+                    Action<int> commit = index => _f.Ui(() =>
+                    {
+                        can.SelectedIndex = index;
+                        FormFixture.Raise(can, "OnSelectionChangeCommitted", EventArgs.Empty);
+                    });
+                    _f.Ui(() => FormFixture.Raise(can, "OnEnter", EventArgs.Empty));
+                    commit(1);
+                    _f.Eventually(2, () => _f.Get<ushort[]>("_configHSG100AdvancedRegisterValuesToSave")[1] & 2);
+                    commit(0);
+                    _f.Eventually(0, () => _f.Get<ushort[]>("_configHSG100AdvancedRegisterValuesToSave")[1] & 2);
+                    _f.Ui(() => FormFixture.Raise(can, "OnLeave", EventArgs.Empty));
                 }
                 finally
                 {
                     _f.Ui(() => _f.Form.SetProtectedSections(false));
                 }
+
+                // A load while the device is attached returns at once and frees the device lock.
+                _f.Call("Main_Load", _f.Form, EventArgs.Empty);
+                var deviceLock = _f.Get<System.Threading.Mutex>("mutex");
+                Assert.True(deviceLock.WaitOne(5000), "the device lock is still held");
+                deviceLock.ReleaseMutex();
 
                 _f.StopSimulator();
                 _f.Eventually("OFFLINE", () => _f.StatusText("toolStripStatusLabelPortInfo"));
@@ -102,6 +122,7 @@ while True:
         {
             // A product id that the form does not claim, so the form leaves the device alone.
             Assert.False(new usbReferenceDevice(0x04D8, 0x0001).test2());
+            Assert.False(new usbReferenceDevice(0x04D8, 0x0001).test4());
             _f.StartSimulator("--link hid --pid 0x0001");
             var device = new usbReferenceDevice(0x04D8, 0x0001);
             try

@@ -27,6 +27,13 @@ namespace SpeedGovernorConfiguration.Tests
                 // Speed 1 (holding register 60) and the requested speed (input register 52).
                 _f.Eventually("1500", () => _f.Get<NumericUpDown>("numericUpDownSpeed1").Text);
                 _f.Eventually("1500", () => _f.Get<TextBox>("textBoxRequestedSpeed").Text);
+
+                // The removal notice that follows a lost port leaves the port closed and free.
+                Main.BaseTerm.term.Close();
+                _f.Eventually("Offline", () => _f.Get<Button>("buttonO").Text);
+                _f.Call("Disconnect");
+                Assert.Equal("Offline", _f.Ui(() => _f.Get<Button>("buttonO").Text));
+                Assert.Equal("0", Main.BaseTerm.ini.ReadValue("PID", "10", ""));
             }
             finally
             {

@@ -83,8 +83,14 @@ namespace SpeedGovernorConfiguration.Tests
                     Click(_f.Get<RadioButton>("RadioButton110"));
                     // Register 70: the channel (tag 4) in bits 8-11; droop 3.0 and keypad bit 12 stay.
                     _f.Eventually((ushort)0x141E, () => Register(70));
+                    // Channel 7 (variable frequency) read from the device is kept by the next write
+                    // of register 70, here the keypad lock's (firmware 2.29 on).
+                    typeof(Main).GetMethod("PutWriteSingleRegisterInQueue", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { (ushort)70, UpdatedItems.CanProtocolWrite, (ushort)0x171E });
+                    _f.Eventually(true, () => _f.Get<RadioButton>("radioButtonVariableFreq").Checked);
+                    Click(_f.Get<CheckBox>("CheckBoxHardwareKeypadLock"));
+                    _f.Eventually((ushort)0x071E, () => Register(70));
                 });
-            });
+            }, "--type 110 --firmware 229");
         }
 
         [Fact]
@@ -147,13 +153,14 @@ namespace SpeedGovernorConfiguration.Tests
         {
             string file = Path.Combine(FormFixture.Folder, "config-" + Guid.NewGuid().ToString("N") + ".xml");
             var load = _f.Get<ToolStripMenuItem>("loadConfigurationToolStripMenuItem");
+            string xml = null;
             Connected(() =>
             {
                 var save = _f.Get<ToolStripMenuItem>("saveConfigurationSettingsStripMenuItem");
                 _f.Eventually(true, () => save.Enabled);
                 Modal(save.PerformClick, Choose(file));
                 Assert.Equal("Done saving configuration file.", _f.StatusText("toolStripStatusLabelModbusInfo"));
-                string xml = File.ReadAllText(file);
+                xml = File.ReadAllText(file);
                 Assert.Contains("<ControllerType>110</ControllerType>", xml);
                 Assert.Contains("<StartAddress>50</StartAddress>", xml);
                 Assert.Contains("<Length>27</Length>", xml);
@@ -171,6 +178,10 @@ namespace SpeedGovernorConfiguration.Tests
                 Assert.Empty(UpdatedItems.WrittenItems);
             });
 
+            // Chopper code 7 in register 70's high byte is the variable frequency.
+            string values = Regex.Match(xml, "<Values>(.*)</Values>").Groups[1].Value;
+            File.WriteAllText(file, xml.Replace("<ControllerType>110<", "<ControllerType>300<").Replace(values, values.Substring(0, 80) + "07" + values.Substring(82)));
+
             // Viewing needs no device: the listing is labelled by the file's type.
             Modal(_f.Get<ToolStripMenuItem>("viewFileConfigurationToolStripMenuItem").PerformClick, Choose(file), view =>
             {
@@ -178,6 +189,7 @@ namespace SpeedGovernorConfiguration.Tests
                 Func<string> listing = () => (string)view.Invoke(new Func<string>(() => text.Text));
                 Assert.True(FormFixture.WaitFor(() => listing().Contains("Speed 1: 1500")), listing());
                 Assert.Contains("Controller type: 300", listing());
+                Assert.Contains("Chopper Frequency: Variable freq", listing());
                 view.Invoke(new Action(view.Close));
             });
             File.Delete(file);
@@ -243,6 +255,24 @@ namespace SpeedGovernorConfiguration.Tests
             // The loader plots every recorded speed, the first sample after the header included.
             Assert.Equal(rows.Skip(1).Select(row => double.Parse(row.Split(';')[0])), Points(_f.Get<Chart>("chart_HistRec")));
             File.Delete(file);
+
+            // An SG105 reports speeds in tenths: 1500 is charted as 150.0 RPM.
+            Connected(() =>
+            {
+                var live = _f.Get<Button>("button_Recording");
+                var chart = _f.Get<Chart>("speedChart");
+                Click(live);
+                try
+                {
+                    Assert.True(FormFixture.WaitFor(() => Points(chart).Length > 5), "the live chart gets no points");
+                    Assert.All(Points(chart), speed => Assert.InRange(speed, 149, 151));
+                    Assert.Matches(@"^Speed 1(49|50)(\.\d)? RPM$", _f.Ui(() => chart.ChartAreas[0].AxisY.Title));
+                }
+                finally
+                {
+                    Click(live);
+                }
+            }, "--type 105", "SG105DF");
         }
 
         [Fact]
@@ -407,13 +437,13 @@ namespace SpeedGovernorConfiguration.Tests
             }
         }
 
-        /// <summary>Runs the body with the simulated controller connected, then disconnects.</summary>
-        private void Connected(Action body)
+        /// <summary>Runs the body with the simulated controller (an SG100 unless told) connected, then disconnects.</summary>
+        private void Connected(Action body, string type = "--type 110", string name = "SG100")
         {
-            _f.StartSimulator("--link serial --type 110 --firmware 222");
+            _f.StartSimulator("--link serial --firmware 222 " + type);
             try
             {
-                _f.Eventually("SG100", () => _f.StatusText("toolStripStatusLabelControllerTypeValue"));
+                _f.Eventually(name, () => _f.StatusText("toolStripStatusLabelControllerTypeValue"));
                 _f.Eventually(1500, () => Register(60));
                 body();
             }
