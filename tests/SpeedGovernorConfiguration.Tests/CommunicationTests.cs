@@ -18,30 +18,24 @@ namespace SpeedGovernorConfiguration.Tests
     {
         // A slave on a pty linked as COM9: the identification answer first with a damaged CRC, then
         // as exception 2, then not at all, then right; any later frame is echoed as a write reply.
-        // Each frame received is printed in hex.
+        // Each frame received is printed in hex. The CRC is the simulator's (simulator.py beside the tests).
         private const string FakeSlave = @"
 import os, select, tty
-def crc(d):
-    c = 0xFFFF
-    for b in d:
-        c ^= b
-        for _ in range(8):
-            c = (c >> 1) ^ 0xA001 if c & 1 else c >> 1
-    return bytes((c & 0xFF, c >> 8))
+from simulator import with_crc
 m, s = os.openpty()
 tty.setraw(s)
 if os.path.lexists('COM9'):
     os.remove('COM9')
 os.symlink(os.ttyname(s), 'COM9')
 ident = bytes((1, 4, 4, 0, 222, 0, 110))
-replies = [ident + bytes(b ^ 0xFF for b in crc(ident)), bytes((1, 0x84, 2)) + crc(bytes((1, 0x84, 2))), b'', ident + crc(ident)]
+replies = [ident + bytes(b ^ 0xFF for b in with_crc(ident)[-2:]), with_crc(bytes((1, 0x84, 2))), b'', with_crc(ident)]
 print('READY', flush=True)
 while True:
     f = os.read(m, 512)
     while select.select([m], [], [], 0.02)[0]:
         f += os.read(m, 512)
     print(f.hex(' ').upper(), flush=True)
-    os.write(m, replies.pop(0) if replies else f[:6] + crc(f[:6]))
+    os.write(m, replies.pop(0) if replies else with_crc(f[:6]))
 ";
 
         private readonly FormFixture _f;
