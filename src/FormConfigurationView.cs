@@ -62,56 +62,56 @@ namespace SpeedGovernorConfiguration
 		{
 			int i;
 			// Type codes not matched below show as the plain number.
-			string digChar1 = _controllerType.ToString();
-			// binChar1 and binChar2 are labels chosen from option bits in pair 0x12 and printed
+			string typeName = _controllerType.ToString();
+			// externalSpeedTrimLabel and canBusLabel are labels chosen from option bits in pair 0x12 and printed
 			// later with the flags in pair 0x1a or 30. The loop visits pairs in ascending order,
 			// so they are always set first. If the array ends before pair 0x12, they stay empty
 			// and those flag lines print with no label.
-			string binChar2 = "";
-			string binChar1 = "";
+			string canBusLabel = "";
+			string externalSpeedTrimLabel = "";
 
 			switch (_controllerType)
 			{
-				case 100://100P
-					digChar1 = "100P";
+				case (int)Main.ControllerType.SG100P://100P
+					typeName = "100P";
 					break;
-				case 110:
+				case (int)Main.ControllerType.SG100:
 					{
-					digChar1 = "100";
+					typeName = "100";
 					break;
 					}
-				case 210:
+				case (int)Main.ControllerType.SG200:
 				{
-					digChar1 = "200";
+					typeName = "200";
 					break;
 				}
-				case 1000:
+				case (int)Main.ControllerType.HSG100:
 				{
-					digChar1 = "HSG100";
+					typeName = "HSG100";
 					break;
 				}
-				case 2000:
+				case (int)Main.ControllerType.SHSG100:
 				{
-					digChar1 = "SHSG100";
+					typeName = "SHSG100";
 					break;
 				}
-				case 4000:
+				case (int)Main.ControllerType.SMHSG100:
 				{
-					digChar1 = "SMHSG100";
+					typeName = "SMHSG100";
 					break;
 				}
-				case 3000:
+				case (int)Main.ControllerType.SMSG100:
 				{
-					digChar1 = "SMSG100";
+					typeName = "SMSG100";
 					break;
 				}
-				case 200:
+				case (int)Main.ControllerType.DDD100:
 				{
-					digChar1 = "DDD100";
+					typeName = "DDD100";
 					break;
 				}
 			}
-			textBoxConfigParas.Text = textBoxConfigParas.Text + "Controller type: " + digChar1 + Environment.NewLine;
+			textBoxConfigParas.Text = textBoxConfigParas.Text + "Controller type: " + typeName + Environment.NewLine;
 			textBoxConfigParas.Text = (textBoxConfigParas.Text + Environment.NewLine) + "Firmware version: " + Main.ConvertDigitsToDouble(this._firmwareVersion, 2).ToString() + Environment.NewLine;
 			// The pair index alone decides the meaning, and the same index means different
 			// settings by controller type and firmware. Pairs past 0x20 are read but print
@@ -123,7 +123,7 @@ namespace SpeedGovernorConfiguration
 					case 0:
 						{
 							// Type 50 lists nothing for pairs 0 to 4.
-							if (this._controllerType != 50)
+							if (this._controllerType != (int)Main.ControllerType.SG50)
 							{									
 								// The value is high * 256 + low. For example, bytes 0x0B, 0xB8
 								// give 3000.
@@ -133,31 +133,31 @@ namespace SpeedGovernorConfiguration
 						}
 					case 1:
 					{
-						if (this._controllerType != 50)
+						if (this._controllerType != (int)Main.ControllerType.SG50)
 						{
 
 
 							// This pair holds two one-byte settings: the high byte, converted with
 							// one digit, for speed trim, and the low byte, shown raw, as start
 							// fuel.
-							string diChar1 = Main.ConvertDigitsToDouble(this._parameters[i * 2], 1).ToString();
+							string fsSpeedTrimText = Main.ConvertDigitsToDouble(this._parameters[i * 2], 1).ToString();
 							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Start fuel: " + this._parameters[(i * 2) + 1].ToString() + Environment.NewLine);	
 							
 						
 							// True for firmware 223 and later on every type, or 151 and later on
 							// types 1000, 2000 and 4000. The same condition guards the lead/lag
 							// bits in pair 0x12.
-							if ((this._firmwareVersion >= 223) || (((this._firmwareVersion >= 151) && (this._controllerType == 1000)) || 
-								((this._firmwareVersion >= 151) && (this._controllerType == 2000)) || ((this._firmwareVersion >= 151) && (this._controllerType == 4000))))
+							if ((this._firmwareVersion >= 223) || (((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.HSG100)) || 
+								((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.SHSG100)) || ((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.SMHSG100))))
 							{
-								textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "FS for SpeedTrim: " + diChar1 + Environment.NewLine);	
+								textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "FS for SpeedTrim: " + fsSpeedTrimText + Environment.NewLine);	
 							}
 						}
 						continue;
 					}
 				case 2:
 				{
-					if (this._controllerType != 50)
+					if (this._controllerType != (int)Main.ControllerType.SG50)
 					{
 
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed ramp: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
@@ -166,7 +166,7 @@ namespace SpeedGovernorConfiguration
 				}
 				case 3:
 				{
-					if (this._controllerType != 50)
+					if (this._controllerType != (int)Main.ControllerType.SG50)
 					{
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Fuel ramp: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
 					}
@@ -174,7 +174,7 @@ namespace SpeedGovernorConfiguration
 				}
 				case 4:
 				{
-					if (this._controllerType != 50)
+					if (this._controllerType != (int)Main.ControllerType.SG50)
 					{
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Crank termination: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
 					}
@@ -198,7 +198,7 @@ namespace SpeedGovernorConfiguration
 				case 8:
 				{
 					// Type 210 also has no Speed 2 entry; 300 and 400 skip only Speed 2.
-					if ((this._controllerType != 50) && (this._controllerType != 210))
+					if ((this._controllerType != (int)Main.ControllerType.SG50) && (this._controllerType != (int)Main.ControllerType.SG200))
 					{
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed 3: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
 					}
@@ -206,7 +206,7 @@ namespace SpeedGovernorConfiguration
 				}
 				case 9:
 				{
-					if (((this._controllerType == 50) || (this._controllerType == 210)) || ((this._controllerType == 300) || (this._controllerType == 400)))
+					if (((this._controllerType == (int)Main.ControllerType.SG50) || (this._controllerType == (int)Main.ControllerType.SG200)) || ((this._controllerType == (int)Main.ControllerType.SG300) || (this._controllerType == (int)Main.ControllerType.SG400)))
 					{
 						continue;
 					}
@@ -226,152 +226,152 @@ namespace SpeedGovernorConfiguration
 				case 12:
 				{
 
-					string str3 = "Speed PID 2 derivative: ";
+					string label = "Speed PID 2 derivative: ";
 					// For 1000, 2000 and 4000, pairs 12 to 14 hold position PID terms, and their
 					// speed PID 2 terms move to pairs 0x1a to 0x1c.
-					if (((this._controllerType == 1000)|| (this._controllerType == 2000)) || (this._controllerType == 4000))
+					if (((this._controllerType == (int)Main.ControllerType.HSG100)|| (this._controllerType == (int)Main.ControllerType.SHSG100)) || (this._controllerType == (int)Main.ControllerType.SMHSG100))
 					{
-						str3 = "Position PID 1 derivative: ";
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str3 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						label = "Position PID 1 derivative: ";
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
 					else
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str3 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
 					continue;
 				}
 				case 13:
 				{
 
-					string str2 = "Speed PID 2 integrator: ";
-					if (((this._controllerType == 1000) || (this._controllerType == 2000)) || (this._controllerType == 4000))
+					string label = "Speed PID 2 integrator: ";
+					if (((this._controllerType == (int)Main.ControllerType.HSG100) || (this._controllerType == (int)Main.ControllerType.SHSG100)) || (this._controllerType == (int)Main.ControllerType.SMHSG100))
 					{
-						str2 = "Position PID 1 integrator: ";
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str2 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						label = "Position PID 1 integrator: ";
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 
 					}
 					else
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str2 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
 					continue;
 				}
 				case 14:
 				{
 
-					string str1 = "Speed PID 2 gain: ";
-					if (((this._controllerType == 1000) || (this._controllerType == 2000)) || (this._controllerType == 4000))
+					string label = "Speed PID 2 gain: ";
+					if (((this._controllerType == (int)Main.ControllerType.HSG100) || (this._controllerType == (int)Main.ControllerType.SHSG100)) || (this._controllerType == (int)Main.ControllerType.SMHSG100))
 					{
-						str1 = "Position PID 1 gain: ";
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str1 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						label = "Position PID 1 gain: ";
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
 					else
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str1 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
 					continue;
 				}
 				case 15:
 				{
-					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 1 derivative: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 1 derivative: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					continue;
 				}
 				case 0x10:
 				{
-					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 1 integrator: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 1 integrator: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					continue;
 				}
 				case 0x11:
 				{
-					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 1 gain: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 1 gain: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					continue;
 				}
 				case 0x12:
 				{
 					// The low byte is the fuel limit; the high byte holds option flags.
-					int num3 = this._parameters[(i * 2) + 1];
+					int fuelLimit = this._parameters[(i * 2) + 1];
 					// Widening the high byte to UInt16 on a little-endian machine puts its bits in
-					// array[0] to array[7], with bit 0 the lowest. array[8] to array[15] are
+					// optionBits[0] to optionBits[7], with bit 0 the lowest. optionBits[8] to optionBits[15] are
 					// always false.
-					BitArray array = new BitArray(BitConverter.GetBytes((UInt16)this._parameters[i * 2]));
-					string str4 = "";
+					BitArray optionBits = new BitArray(BitConverter.GetBytes((UInt16)this._parameters[i * 2]));
+					string flagText = "";
 
 					// Bit 0 is not listed on its own; it only picks the label printed later with
 					// the Ext Speed/Speed3 choice.
-					if (array[0])
+					if (optionBits[0])
 					{
-						binChar1 = "External SpeedTrim(true): ";
+						externalSpeedTrimLabel = "External SpeedTrim(true): ";
 					}
 					else
 					{
-						binChar1 = "External SpeedTrim(false): ";
+						externalSpeedTrimLabel = "External SpeedTrim(false): ";
 					}
-					if (array[1])
+					if (optionBits[1])
 					{
-						str4 = "true";
+						flagText = "true";
 					}
 					else
 					{
-						str4 = "false";
+						flagText = "false";
 					}
 
-					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Binary Speed Up/Down: " + str4 + Environment.NewLine);
+					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Binary Speed Up/Down: " + flagText + Environment.NewLine);
 
-					if (array[2])
+					if (optionBits[2])
 					{
-						str4 = "true";
+						flagText = "true";
 					}
 					else
 					{
-						str4 = "false";
+						flagText = "false";
 					}
-					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Synch./Load Sharing: " + str4 + Environment.NewLine);	
-					if (array[3])
+					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Synch./Load Sharing: " + flagText + Environment.NewLine);	
+					if (optionBits[3])
 					{
-						str4 = "true";
+						flagText = "true";
 					}
 					else
 					{
-						str4 = "false";
+						flagText = "false";
 					}
-					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Adjust Acutator Output: " + str4 + Environment.NewLine);
+					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Adjust Acutator Output: " + flagText + Environment.NewLine);
 					// Bit 4 likewise only picks the label for the J1939/DST line.
-					if (array[4])
+					if (optionBits[4])
 					{
-						binChar2 = "CAN-BUS Mode(true):- ";  
+						canBusLabel = "CAN-BUS Mode(true):- ";  
 					}
 					else
 					{
-						binChar2 = "CAN-BUS(false): ";
+						canBusLabel = "CAN-BUS(false): ";
 					}
-					if ((this._firmwareVersion >= 223) || (((this._firmwareVersion >= 151) && (this._controllerType == 1000)) || 
-						((this._firmwareVersion >= 151) && (this._controllerType == 2000)) || ((this._firmwareVersion >= 151) && (this._controllerType == 4000))))
+					if ((this._firmwareVersion >= 223) || (((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.HSG100)) || 
+						((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.SHSG100)) || ((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.SMHSG100))))
 					{
-						if (array[5])
+						if (optionBits[5])
 						{
-							str4 = "Lead : true , Lag : false";
+							flagText = "Lead : true , Lag : false";
 						}
 						else
 						{
-							str4 = "Lead : false , Lag : true";
+							flagText = "Lead : false , Lag : true";
 						}
-						textBoxConfigParas.Text = (textBoxConfigParas.Text + Environment.NewLine) + str4 + Environment.NewLine;
-						if (array[6])
+						textBoxConfigParas.Text = (textBoxConfigParas.Text + Environment.NewLine) + flagText + Environment.NewLine;
+						if (optionBits[6])
 						{
-							str4 = "Fast Speed Measurement : true , SoftCoupling : false";
+							flagText = "Fast Speed Measurement : true , SoftCoupling : false";
 						}
 						else
 						{
-							str4 = "Fast Speed Measurement : false , SoftCoupling : true";
+							flagText = "Fast Speed Measurement : false , SoftCoupling : true";
 						}
-						textBoxConfigParas.Text = (textBoxConfigParas.Text + Environment.NewLine) + str4 + Environment.NewLine;
+						textBoxConfigParas.Text = (textBoxConfigParas.Text + Environment.NewLine) + flagText + Environment.NewLine;
 					}
 					
 					// Types 50 and 210 get no fuel limit line, but their flag bits above are still
 					// listed.
-					if ((this._controllerType != 50)  && (this._controllerType != 210))
+					if ((this._controllerType != (int)Main.ControllerType.SG50)  && (this._controllerType != (int)Main.ControllerType.SG200))
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Fuel limit: " + num3.ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Fuel limit: " + fuelLimit.ToString() + Environment.NewLine);
 					}
 					continue;
 				}
@@ -384,140 +384,140 @@ namespace SpeedGovernorConfiguration
 				// high byte holds a chopper frequency code.
 				case 20:
 				{
-					if (this._controllerType == 200) //DDD
+					if (this._controllerType == (int)Main.ControllerType.DDD100) //DDD
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave actuator gain: " + Main.ConvertDigitsToDouble((int)this._parameters[(i * 2) + 1], 1) + Environment.NewLine);						
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave actuator gain: " + Main.ConvertDigitsToDouble(this._parameters[(i * 2) + 1], 1) + Environment.NewLine);						
 					}
 					else
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Droop: " + Main.ConvertDigitsToDouble((int)this._parameters[(i * 2) + 1], 1) + Environment.NewLine);
-						string str5 = "";
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Droop: " + Main.ConvertDigitsToDouble(this._parameters[(i * 2) + 1], 1) + Environment.NewLine);
+						string chopperFrequency = "";
 
-						if (((this._controllerType != 1000) && (this._controllerType != 2000)) && (this._controllerType != 4000))
+						if (((this._controllerType != (int)Main.ControllerType.HSG100) && (this._controllerType != (int)Main.ControllerType.SHSG100)) && (this._controllerType != (int)Main.ControllerType.SMHSG100))
 						{
 							// Type 100 before firmware 138 prints the label with an empty value,
 							// as does any code that has no string below.
-							if ((this._firmwareVersion >= 138) || (this._controllerType != 100))
+							if ((this._firmwareVersion >= 138) || (this._controllerType != (int)Main.ControllerType.SG100P))
 							{							
 								// Only bits 0 to 3 count, so a high byte of 0x12 reads as code 2.
 								switch ((this._parameters[i * 2] & 15))
 								{
 									case 0:
-										str5 = "30";
+										chopperFrequency = "30";
 										break;
 
 									case 1:
-										str5 = "50";
+										chopperFrequency = "50";
 										break;
 
 									case 2:
-										str5 = " 70";
+										chopperFrequency = " 70";
 										break;
 
 									case 3:
-										str5 = "90";
+										chopperFrequency = "90";
 										break;
 
 									case 4:
-										str5 = "110";
+										chopperFrequency = "110";
 										break;
 
 									case 5:
-										str5 = "130";
+										chopperFrequency = "130";
 										break;
 
 									case 6:
-										str5 = "150";
+										chopperFrequency = "150";
 										break;
 
 									case 7:
-										str5 = "Variable freq";
+										chopperFrequency = "Variable freq";
 										break;
 
 									case 8:
-										str5 = "190";
+										chopperFrequency = "190";
 										break;
 
 									default:
 										break;
 								}
 							}
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Chopper Frequency: " + str5 + Environment.NewLine);
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Chopper Frequency: " + chopperFrequency + Environment.NewLine);
 						}
 					}
 					continue;
 				}
 				case 0x15:
 				{
-					if (this._controllerType == 200)
+					if (this._controllerType == (int)Main.ControllerType.DDD100)
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave actuator integrator: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1) + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave actuator integrator: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1) + Environment.NewLine);
 						continue;
 					}
-					if (((this._firmwareVersion >= 151) && (this._controllerType == 1000)) || 
-						((this._firmwareVersion >= 151) && (this._controllerType == 2000)) || ((this._firmwareVersion >= 151) && (this._controllerType == 4000)))
+					if (((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.HSG100)) || 
+						((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.SHSG100)) || ((this._firmwareVersion >= 151) && (this._controllerType == (int)Main.ControllerType.SMHSG100)))
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "FullLoad Position: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1) + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "FullLoad Position: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1) + Environment.NewLine);
 						continue;
 					}
-					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "FullLoad Current: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1) + Environment.NewLine);
+					textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "FullLoad Current: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1) + Environment.NewLine);
 					continue;
 				}
 				case 0x16:
 				{
-					if (this._controllerType == 200)
+					if (this._controllerType == (int)Main.ControllerType.DDD100)
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave actuator derivative: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1) + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave actuator derivative: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1) + Environment.NewLine);
 					}
 					continue;
 				}
 				case 0x17:
 				{
-					string str6 = "No Load Current: ";
+					string label = "No Load Current: ";
 					switch (this._controllerType)
 					{
-						case 200:
+						case (int)Main.ControllerType.DDD100:
 						{
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave egt gain: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave egt gain: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 							break;
 						}
-						case 1000:
+						case (int)Main.ControllerType.HSG100:
 						{
-							str6 = "Position PID 2 derivative: ";
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str6 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+							label = "Position PID 2 derivative: ";
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 							break;
 						}
 						default:							
 							// This branch converts with two digits rather than one. Types 2000 and
 							// 4000 land here too and show No Load Current; only 1000 gets the
 							// position label.
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str6 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 2).ToString() + Environment.NewLine);
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 2).ToString() + Environment.NewLine);
 							break;
 					}
 					continue;
 				}
 				case 0x18:
 				{
-					string str8 = "Acceleration time: ";
+					string label = "Acceleration time: ";
 
 					switch (this._controllerType)
 					{
-						case 1000:
+						case (int)Main.ControllerType.HSG100:
 						{
-							str8 = "Position PID 2 integrator: ";
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str8 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+							label = "Position PID 2 integrator: ";
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 							break;
 						}
-						case 200:
+						case (int)Main.ControllerType.DDD100:
 						{
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave egt integrator: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave egt integrator: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 							break;
 						}
 						// Types not listed here, including 2000 and 4000, print nothing for this
 						// pair.
-						case 300:
-						case 400:
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str8 + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
+						case (int)Main.ControllerType.SG300:
+						case (int)Main.ControllerType.SG400:
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
 							break;
 						
 					}
@@ -525,23 +525,23 @@ namespace SpeedGovernorConfiguration
 				}
 				case 0x19:
 				{
-					string str9 = "Deceleration time: ";
+					string label = "Deceleration time: ";
 					switch (this._controllerType)
 					{
-						case 200:
+						case (int)Main.ControllerType.DDD100:
 						{
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave egt derivative: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave egt derivative: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 							break;
 						}
-						case 1000:
+						case (int)Main.ControllerType.HSG100:
 						{
-							str9 = "Position PID 2 gain: ";
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str9 + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+							label = "Position PID 2 gain: ";
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 							break;
 						}
-						case 300:
-						case 400:
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + str9 + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
+						case (int)Main.ControllerType.SG300:
+						case (int)Main.ControllerType.SG400:
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + label + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
 							break;
 					}
 					continue;
@@ -551,97 +551,97 @@ namespace SpeedGovernorConfiguration
 					// Here the flags come from the low byte and the bias voltage from the high
 					// byte. Pair 30 uses the same layout for types 1000, 2000 and 4000 from
 					// firmware 151.
-					BitArray array2 = new BitArray(BitConverter.GetBytes((UInt16)_parameters[i * 2 + 1]));
-					string str10 = "";
+					BitArray flagBits = new BitArray(BitConverter.GetBytes((UInt16)_parameters[i * 2 + 1]));
+					string flagText = "";
 
-					if ((this._firmwareVersion >= 223) && ((this._controllerType != 1000) && (this._controllerType != 2000)) && (this._controllerType != 4000))
+					if ((this._firmwareVersion >= 223) && ((this._controllerType != (int)Main.ControllerType.HSG100) && (this._controllerType != (int)Main.ControllerType.SHSG100)) && (this._controllerType != (int)Main.ControllerType.SMHSG100))
 					{
-						if (array2[0])
+						if (flagBits[0])
 						{
-							str10 = "true";
+							flagText = "true";
 						}
 						else
 						{
-							str10 = "false";
+							flagText = "false";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "OverCurrent ShutDown(Acutator): " + str10 + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "OverCurrent ShutDown(Acutator): " + flagText + Environment.NewLine);
 
-						if (array2[1])
+						if (flagBits[1])
 						{
-							str10 = "J1939";
+							flagText = "J1939";
 						}
 						else
 						{
-							str10 = "DST";
+							flagText = "DST";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + binChar2 + str10 + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + canBusLabel + flagText + Environment.NewLine);
 
-						if (array2[2])
+						if (flagBits[2])
 						{
-							str10 = "Ext Speed";
+							flagText = "Ext Speed";
 						}
 						else
 						{
-							str10 = "Speed3";
+							flagText = "Speed3";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + binChar1 + str10 + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + externalSpeedTrimLabel + flagText + Environment.NewLine);
 
-						if (array2[3])
+						if (flagBits[3])
 						{
-							str10 = "true";
+							flagText = "true";
 						}
 						else
 						{
-							str10 = "false";
+							flagText = "false";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "OverSpeed Latching: " + str10 + Environment.NewLine);	
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "OverSpeed Latching: " + flagText + Environment.NewLine);	
 
-						if (array2[4])
+						if (flagBits[4])
 						{
-							str10 = "true";
+							flagText = "true";
 						}
 						else
 						{
-							str10 = "false";
+							flagText = "false";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Ext.Speed Input Postive Regulation: " + str10 + Environment.NewLine);	
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Ext.Speed Input Postive Regulation: " + flagText + Environment.NewLine);	
 
 				
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Bias Voltage: " + Main.ConvertDigitsToDouble((int)this._parameters[i * 2], 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Bias Voltage: " + Main.ConvertDigitsToDouble(this._parameters[i * 2], 1).ToString() + Environment.NewLine);
 					}
 					// These three types are excluded by the flag block above, so for them the
 					// whole pair is one value and the two blocks never both apply.
-					if ((this._controllerType == 1000) || (this._controllerType == 2000) || (this._controllerType == 4000))
+					if ((this._controllerType == (int)Main.ControllerType.HSG100) || (this._controllerType == (int)Main.ControllerType.SHSG100) || (this._controllerType == (int)Main.ControllerType.SMHSG100))
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 2 derivative: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 2 derivative: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
 					
 					// Type 200 from firmware 223 gets the flag block above instead of this offset.
-					if ((this._controllerType == 200) && (this._firmwareVersion < 223))
+					if ((this._controllerType == (int)Main.ControllerType.DDD100) && (this._firmwareVersion < 223))
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Master actuator offset: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Master actuator offset: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
 					continue;
 				}
 				case 0x1b:
 				{
-					if ((this._controllerType == 1000) || (this._controllerType == 2000) || (this._controllerType == 4000))
+					if ((this._controllerType == (int)Main.ControllerType.HSG100) || (this._controllerType == (int)Main.ControllerType.SHSG100) || (this._controllerType == (int)Main.ControllerType.SMHSG100))
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 2 integrator: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 2 integrator: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
-					else if (this._controllerType == 200)
+					else if (this._controllerType == (int)Main.ControllerType.DDD100)
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave actuator offset: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Slave actuator offset: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
 					continue;
 				}
 				case 0x1c:
 				{
-					if ((this._controllerType == 1000) || (this._controllerType == 2000) || (this._controllerType == 4000))
+					if ((this._controllerType == (int)Main.ControllerType.HSG100) || (this._controllerType == (int)Main.ControllerType.SHSG100) || (this._controllerType == (int)Main.ControllerType.SMHSG100))
 					{
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 2 gain: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1).ToString() + Environment.NewLine);
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Speed PID 2 gain: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1).ToString() + Environment.NewLine);
 					}
-					else if (this._controllerType == 200)
+					else if (this._controllerType == (int)Main.ControllerType.DDD100)
 					{
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Egt master offset: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);
 					}
@@ -649,7 +649,7 @@ namespace SpeedGovernorConfiguration
 				}
 				case 0x1d:
 				{
-					if ((this._controllerType == 1000) || (this._controllerType == 2000) || (this._controllerType == 4000))
+					if ((this._controllerType == (int)Main.ControllerType.HSG100) || (this._controllerType == (int)Main.ControllerType.SHSG100) || (this._controllerType == (int)Main.ControllerType.SMHSG100))
 					{
 						// Before firmware 151 the pair is a raw direction setting; from 151 it is
 						// a converted position.
@@ -659,10 +659,10 @@ namespace SpeedGovernorConfiguration
 						}
 						else
 						{
-							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "No Load Position: " + Main.ConvertDigitsToDouble((int)(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])), 1) + Environment.NewLine);
+							textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "No Load Position: " + Main.ConvertDigitsToDouble(((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1]), 1) + Environment.NewLine);
 						}
 					}
-					else if (this._controllerType == 200)
+					else if (this._controllerType == (int)Main.ControllerType.DDD100)
 					{
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Egt slave offset: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);
 					}
@@ -670,68 +670,68 @@ namespace SpeedGovernorConfiguration
 				}
 				case 30:
 				{
-					if (this._controllerType == 200)
+					if (this._controllerType == (int)Main.ControllerType.DDD100)
 					{
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Egt tolerance maximum: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);
 					}
-					else if ((this._firmwareVersion >= 151) && (((this._controllerType == 1000) || (this._controllerType == 2000)) || 
-						(this._controllerType == 4000)))
+					else if ((this._firmwareVersion >= 151) && (((this._controllerType == (int)Main.ControllerType.HSG100) || (this._controllerType == (int)Main.ControllerType.SHSG100)) || 
+						(this._controllerType == (int)Main.ControllerType.SMHSG100)))
 					{
-						BitArray array3 = new BitArray(BitConverter.GetBytes((UInt16)this._parameters[i * 2 + 1]));
-						string str11 = "";
+						BitArray flagBits = new BitArray(BitConverter.GetBytes((UInt16)this._parameters[i * 2 + 1]));
+						string flagText = "";
 
-						if (array3[0])
+						if (flagBits[0])
 						{
-							str11 = "true";
+							flagText = "true";
 						}
 						else
 						{
-							str11 = "false";
+							flagText = "false";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "OverCurrent ShutDown(Acutator): " + str11 + Environment.NewLine);	
-						if (array3[1])
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "OverCurrent ShutDown(Acutator): " + flagText + Environment.NewLine);	
+						if (flagBits[1])
 						{
-							str11 = "J1939";
+							flagText = "J1939";
 						}
 						else
 						{
-							str11 = "DST";
+							flagText = "DST";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + binChar2 + str11 + Environment.NewLine);	
-						if (array3[2])
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + canBusLabel + flagText + Environment.NewLine);	
+						if (flagBits[2])
 						{
-							str11 = "Ext Speed";
+							flagText = "Ext Speed";
 						}
 						else
 						{
-							str11 = "Speed3";
+							flagText = "Speed3";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + binChar1 + str11 + Environment.NewLine);	
-						if (array3[3])
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + externalSpeedTrimLabel + flagText + Environment.NewLine);	
+						if (flagBits[3])
 						{
-							str11 = "true";
+							flagText = "true";
 						}
 						else
 						{
-							str11 = "false";
+							flagText = "false";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "OverSpeed Latching: " + str11 + Environment.NewLine);
-						if (array3[4])
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "OverSpeed Latching: " + flagText + Environment.NewLine);
+						if (flagBits[4])
 						{
-							str11 = "true";
+							flagText = "true";
 						}
 						else
 						{
-							str11 = "false";
+							flagText = "false";
 						}
-						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Ext.Speed Input Postive Regulation: " + str11 + Environment.NewLine);
-						textBoxConfigParas.Text = (textBoxConfigParas.Text + Environment.NewLine) + "Bias Voltage: " + Main.ConvertDigitsToDouble((int)this._parameters[i * 2], 1).ToString() + Environment.NewLine;
+						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Ext.Speed Input Postive Regulation: " + flagText + Environment.NewLine);
+						textBoxConfigParas.Text = (textBoxConfigParas.Text + Environment.NewLine) + "Bias Voltage: " + Main.ConvertDigitsToDouble(this._parameters[i * 2], 1).ToString() + Environment.NewLine;
 					}
 					continue;
 				}
 				case 0x1f:
 				{
-					if (this._controllerType == 200) //DDD
+					if (this._controllerType == (int)Main.ControllerType.DDD100) //DDD
 					{
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Egt tolerance minimum: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);	
 					}
@@ -739,7 +739,7 @@ namespace SpeedGovernorConfiguration
 				}
 				case 0x20:
 				{
-					if (this._controllerType == 200)
+					if (this._controllerType == (int)Main.ControllerType.DDD100)
 					{
 						textBoxConfigParas.Text = ((textBoxConfigParas.Text + Environment.NewLine) + "Egt control start: " + (((this._parameters[i * 2] << 8) + this._parameters[(i * 2) + 1])).ToString() + Environment.NewLine);
 					}
