@@ -272,7 +272,7 @@ namespace SpeedGovernorConfiguration
             if ((DeviceControllerType == ControllerType.HSG100 && _firmwareVersion >= 151 && _pidNo == 63425)
                 || (DeviceControllerType == ControllerType.SHSG100 && _firmwareVersion >= 151 && _pidNo == 63425)
                 || (DeviceControllerType == ControllerType.SMHSG100 && _firmwareVersion >= 151 && _pidNo == 63425)
-                || (_controllerType == 3000 && _pidNo == 63425))
+                || (_controllerType == (int)ControllerType.SMSG100 && _pidNo == 63425))
                 {
                 // The INI "PID" entry for SerialPid is reset to 0 so the next start can connect
                 // over the serial port again. Main_Load reads any non-zero value there as a unit
@@ -461,7 +461,7 @@ namespace SpeedGovernorConfiguration
             FirstTimeRecordingON = true;
 
             _controllerTypeName = toolStripStatusLabelControllerTypeValue.Text;
-            UpdatedItems.InitWrittenMeassages(_controllerType);
+            UpdatedItems.InitWrittenMessages(_controllerType);
             ((PerpetuumSoft.Instrumentation.Model.Label)(((PerpetuumSoft.Instrumentation.Windows.Forms.Widget)IndicatorWidgetPWM).Instrument.GetByName("Label1"))).Text = "RPM";
             ((PerpetuumSoft.Instrumentation.Model.Label)(((PerpetuumSoft.Instrumentation.Windows.Forms.Widget)indicatorWidget_Speed).Instrument.GetByName("Label1"))).Text = "RPM";
 

@@ -72,7 +72,7 @@ namespace SpeedGovernorConfiguration
             // The advanced option word exists only on firmware 223 and later, and not on
             // controller families 1000, 2000, 3000 and 4000. It is always the last register of the
             // block, so its position depends on how many registers were read.
-            if ((_firmwareVersion >= 223) && _controllerType != 1000 && _controllerType != 2000 && _controllerType != 4000 && _controllerType != 3000)
+            if ((_firmwareVersion >= 223) && _controllerType != (int)ControllerType.HSG100 && _controllerType != (int)ControllerType.SHSG100 && _controllerType != (int)ControllerType.SMHSG100 && _controllerType != (int)ControllerType.SMSG100)
             {
                 _advancedoptionVal = dataArray[(dataArray.Length - 1)];
                 // The low byte holds flag bits. Only bits 0, 3 and 4 are shown as checkboxes here.
@@ -294,7 +294,7 @@ namespace SpeedGovernorConfiguration
                             // On older firmware, or on family 3000, when not in digital mode, the
                             // label reverts to "Speed 2" while the numeric box stays hidden.
                             // SG300P keeps its own label.
-                            if ((_firmwareVersion < 223 && _controllerType != 1000 && _controllerType != 2000 && _controllerType != 4000 && CheckBoxDigitalMode.Checked == false) || (_firmwareVersion < 151 && _controllerType == 1000 && CheckBoxDigitalMode.Checked == false) || (_firmwareVersion < 151 && _controllerType == 2000 && CheckBoxDigitalMode.Checked == false) || (_firmwareVersion < 151 && _controllerType == 4000 && CheckBoxDigitalMode.Checked == false) || (_controllerType == 3000 && CheckBoxDigitalMode.Checked == false))
+                            if ((_firmwareVersion < 223 && _controllerType != (int)ControllerType.HSG100 && _controllerType != (int)ControllerType.SHSG100 && _controllerType != (int)ControllerType.SMHSG100 && CheckBoxDigitalMode.Checked == false) || (_firmwareVersion < 151 && _controllerType == (int)ControllerType.HSG100 && CheckBoxDigitalMode.Checked == false) || (_firmwareVersion < 151 && _controllerType == (int)ControllerType.SHSG100 && CheckBoxDigitalMode.Checked == false) || (_firmwareVersion < 151 && _controllerType == (int)ControllerType.SMHSG100 && CheckBoxDigitalMode.Checked == false) || (_controllerType == (int)ControllerType.SMSG100 && CheckBoxDigitalMode.Checked == false))
                             {
                                 if (DeviceControllerType != ControllerType.SG300P)
                                 {
@@ -330,7 +330,7 @@ namespace SpeedGovernorConfiguration
                             }
                             // Family 2000 on firmware 151 or later always greys out Speed 3 here,
                             // even if an earlier step enabled it.
-                            if (_firmwareVersion >= 151 && _controllerType == 2000)
+                            if (_firmwareVersion >= 151 && _controllerType == (int)ControllerType.SHSG100)
                             {
                                 LabelSpeed3.ForeColor = Color.DarkGray;
                                 LabelSpeed3Unit.ForeColor = Color.DarkGray;
@@ -1326,7 +1326,7 @@ namespace SpeedGovernorConfiguration
 
             // Bias voltage and FS trim exist only on newer firmware. Their labels follow the
             // active mode, and they are enabled only with advanced access.
-            if (_firmwareVersion >= 223 || (_firmwareVersion >= 151 && _controllerType == 1000) || (_firmwareVersion >= 151 && _controllerType == 2000) || (_firmwareVersion >= 151 && _controllerType == 4000) || _controllerType == 3000)
+            if (_firmwareVersion >= 223 || (_firmwareVersion >= 151 && _controllerType == (int)ControllerType.HSG100) || (_firmwareVersion >= 151 && _controllerType == (int)ControllerType.SHSG100) || (_firmwareVersion >= 151 && _controllerType == (int)ControllerType.SMHSG100) || _controllerType == (int)ControllerType.SMSG100)
             {
                 if (comboBoxPositionMode.SelectedIndex > 0)
                 {
@@ -1391,22 +1391,22 @@ namespace SpeedGovernorConfiguration
             }
             // The keypad lock is forced off and disabled on firmware older than 229, or older than
             // 175 for families 1000, 2000 and 4000.
-            if (_firmwareVersion < 229 && _controllerType != 1000 && _controllerType != 2000 && _controllerType != 4000 && _controllerType != 3000)
+            if (_firmwareVersion < 229 && _controllerType != (int)ControllerType.HSG100 && _controllerType != (int)ControllerType.SHSG100 && _controllerType != (int)ControllerType.SMHSG100 && _controllerType != (int)ControllerType.SMSG100)
             {
                 CheckBoxHardwareKeypadLock.Enabled = false;
                 CheckBoxHardwareKeypadLock.Checked = false;
             }
-            if (_firmwareVersion < 175 && _controllerType == 1000)
+            if (_firmwareVersion < 175 && _controllerType == (int)ControllerType.HSG100)
             {
                 CheckBoxHardwareKeypadLock.Enabled = false;
                 CheckBoxHardwareKeypadLock.Checked = false;
             }
-            else if (_firmwareVersion < 175 && _controllerType == 2000)
+            else if (_firmwareVersion < 175 && _controllerType == (int)ControllerType.SHSG100)
             {
                 CheckBoxHardwareKeypadLock.Enabled = false;
                 CheckBoxHardwareKeypadLock.Checked = false;
             }
-            else if (_controllerType != 3000 && _firmwareVersion < 175 && _controllerType == 4000)
+            else if (_controllerType != (int)ControllerType.SMSG100 && _firmwareVersion < 175 && _controllerType == (int)ControllerType.SMHSG100)
             {
                 CheckBoxHardwareKeypadLock.Enabled = false;
                 CheckBoxHardwareKeypadLock.Checked = false;

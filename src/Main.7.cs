@@ -661,7 +661,7 @@ namespace SpeedGovernorConfiguration
                         // These two parameters use different formats depending on the controller.
                         // Controller types 1000, 2000, 3000 and 4000 use one format. Other
                         // controllers choose theirs by firmware version, with 240 as the boundary.
-                        if (_controllerType == 1000 || _controllerType == 2000 || _controllerType == 4000 || _controllerType == 3000)
+                        if (_controllerType == (int)ControllerType.HSG100 || _controllerType == (int)ControllerType.SHSG100 || _controllerType == (int)ControllerType.SMHSG100 || _controllerType == (int)ControllerType.SMSG100)
                         {
                             NumericUpDownValidationDouble(number, e, IndicatorWidgetPWM, 1, 4);
                         }

@@ -16,7 +16,7 @@ namespace SpeedGovernorConfiguration
 
     private void restoreStratUpValuesToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      ushort temp;
+      ushort secondRequestLength;
       // When the block is larger than one request allows, it goes out as two Write Multiple
       // Registers requests. The first covers MaxHoldingRegisterRequestLength registers and the
       // second covers the rest. The first byte of each buffer is the byte count. For example, 60
@@ -28,7 +28,7 @@ namespace SpeedGovernorConfiguration
           ModbusFunctionConstants.WriteMultipleHoldingRegisters,
           UpdatedItems.HoldingRegistersStartId,
           UpdatedItems.MaxHoldingRegisterRequestLength,
-          40)
+          UpdatedItems.RestoreStartUpValuesWrite)
                           {
                             DataArray =
                               new byte[(UpdatedItems.MaxHoldingRegisterRequestLength * 2) +
@@ -51,17 +51,17 @@ namespace SpeedGovernorConfiguration
           UpdatedItems.WrittenItems.Enqueue(writtenItem0);
         }
 
-        // temp is the number of registers left over after the first request, and the second
-        // request starts right after the first block.
-        temp = (ushort)(UpdatedItems.HoldingRegisterLength - UpdatedItems.MaxHoldingRegisterRequestLength);
+        // The second request takes the registers left over after the first and starts right
+        // after the first block.
+        secondRequestLength = (ushort)(UpdatedItems.HoldingRegisterLength - UpdatedItems.MaxHoldingRegisterRequestLength);
         var writtenItem1 = new WrittenItem(
           ModbusFunctionConstants.WriteMultipleHoldingRegisters,
           (ushort)(UpdatedItems.HoldingRegistersStartId + UpdatedItems.MaxHoldingRegisterRequestLength),
-          temp,
-          41) { DataArray = new byte[(temp * 2) + 1] };
-        writtenItem1.DataArray[0] = (byte)(temp * 2);
+          secondRequestLength,
+          UpdatedItems.RestoreStartUpValuesSecondWrite) { DataArray = new byte[(secondRequestLength * 2) + 1] };
+        writtenItem1.DataArray[0] = (byte)(secondRequestLength * 2);
 
-        for (var i = 0; i < temp; i++)
+        for (var i = 0; i < secondRequestLength; i++)
         {
           writtenItem1.DataArray[(i * 2) + 1] =
             (byte)((_startUpConfigRegisterValues[UpdatedItems.MaxHoldingRegisterRequestLength + i] >> 8) & 0xFF);
@@ -80,7 +80,7 @@ namespace SpeedGovernorConfiguration
           ModbusFunctionConstants.WriteMultipleHoldingRegisters,
           UpdatedItems.HoldingRegistersStartId,
           UpdatedItems.HoldingRegisterLength,
-          40)
+          UpdatedItems.RestoreStartUpValuesWrite)
                           {
                             DataArray =
                               new byte[
@@ -129,7 +129,7 @@ namespace SpeedGovernorConfiguration
         ModbusFunctionConstants.WriteMultipleHoldingRegisters,
         61,
         1,
-        11)
+        UpdatedItems.GearTeethWrite)
                           {
                             DataArray =
                               new byte[]
@@ -157,8 +157,7 @@ namespace SpeedGovernorConfiguration
       // before the settings are saved.
       ActiveControl = null;
       var saveFileDialog = new SaveFileDialog();
-      var now = DateTime.Now;
-      var s = now.ToString("yyyyMMdd_HHmmss");
+      var s = DateTime.Now.ToString("yyyyMMdd_HHmmss");
 
       saveFileDialog.FileName = _controllerTypeName + "_" + s + ".xml";
       saveFileDialog.Filter = "XML File|*.xml";
@@ -325,7 +324,7 @@ namespace SpeedGovernorConfiguration
 
         var elementCount = 0;
 
-        ushort totalLength = 0;
+        ushort startAddress = 0;
         ushort regLength = 0;
 
         var controllerType = 0;
@@ -378,9 +377,7 @@ namespace SpeedGovernorConfiguration
 
               case "StartAddress":
                 var startAddressValue = reader.ReadString();
-                // The parsed start address goes into totalLength. The acceptance check below
-                // compares totalLength with 50, so this variable holds the address, not a length.
-                if ((4 == elementCount) && (ushort.TryParse(startAddressValue, out totalLength)))
+                if ((4 == elementCount) && (ushort.TryParse(startAddressValue, out startAddress)))
                 {
                   elementCount++;
                 }
@@ -402,7 +399,7 @@ namespace SpeedGovernorConfiguration
                 
                 // For most configurations 1 extra register needs to be written.
                 // Holding_Register_Length + 1) comes from project and firmware version specific array size
-                ushort writeRegLegth = UpdatedItems.HoldingRegisterLength;
+                ushort writeRegLength = UpdatedItems.HoldingRegisterLength;
                 var maxRequestLength = UpdatedItems.MaxHoldingRegisterRequestLength;
                 // These conditions must stay identical to the length rules in the save handler.
                 // Otherwise files saved by this tool will fail the length check when loaded.
@@ -411,15 +408,15 @@ namespace SpeedGovernorConfiguration
                     (_firmwareVersion >= 151 && _controllerType == BaseTerm.ModbusFunctionConstants.Smhsg200DeviceId) ||
                     (DeviceControllerType == ControllerType.SMSG100))
                 {
-                  writeRegLegth = (ushort)(UpdatedItems.HoldingRegisterLength + 1);
+                  writeRegLength = (ushort)(UpdatedItems.HoldingRegisterLength + 1);
                 }
                 if (_firmwareVersion >= 304 && _controllerType == BaseTerm.ModbusFunctionConstants.HsmhsgDeviceId)
                 {
-                  writeRegLegth = (ushort)(UpdatedItems.HoldingRegisterLength + 1);
+                  writeRegLength = (ushort)(UpdatedItems.HoldingRegisterLength + 1);
                 }
                 if ((DeviceControllerType == ControllerType.SG300) && (_firmwareVersion >= 927))
                 {
-                  writeRegLegth = (ushort)(UpdatedItems.HoldingRegisterLength + 12);
+                  writeRegLength = (ushort)(UpdatedItems.HoldingRegisterLength + 12);
                 }
                
                 // Values is only acted on after all five earlier elements were accepted in order
@@ -437,8 +434,8 @@ namespace SpeedGovernorConfiguration
                 // queued and the user is warned.
                 if (IsHex(valuesValue) &&
                     (controllerType == _controllerType) &&
-                    (50 == totalLength) &&
-                    (writeRegLegth == regLength) &&
+                    (UpdatedItems.HoldingRegistersStartId == startAddress) &&
+                    (writeRegLength == regLength) &&
                     ((valuesValue.Length == regLength * 4)))
                 {
                   if ((DeviceControllerType == ControllerType.SG300) && (_firmwareVersion >= 927))
@@ -446,9 +443,9 @@ namespace SpeedGovernorConfiguration
                     // For SG300 firmware 927 or later, only the standard block goes out in the
                     // main write. The 12 extra calibration registers in the file are still used,
                     // but only as the source of the speed-select write below.
-                    writeRegLegth = UpdatedItems.HoldingRegisterLength;
+                    writeRegLength = UpdatedItems.HoldingRegisterLength;
                   }
-                  if (writeRegLegth > maxRequestLength)
+                  if (writeRegLength > maxRequestLength)
                   {
                     // The write is split in two when the block is larger than one Modbus request
                     // allows. The first request starts at address 50. The second starts at
@@ -456,9 +453,9 @@ namespace SpeedGovernorConfiguration
                     // offset by maxRequestLength registers.
                     var writtenItem0 = new WrittenItem(
                       ModbusFunctionConstants.WriteMultipleHoldingRegisters,
-                      50,
+                      UpdatedItems.HoldingRegistersStartId,
                       maxRequestLength,
-                      42)
+                      UpdatedItems.ConfigurationWrite)
                                        {
                                          DataArray =
                                            new byte[(maxRequestLength * 2) + 1]
@@ -480,18 +477,18 @@ namespace SpeedGovernorConfiguration
                       UpdatedItems.WrittenItems.Enqueue(writtenItem0);
                     }
 
-                    var temp = (ushort)(writeRegLegth - maxRequestLength);
+                    var secondRequestLength = (ushort)(writeRegLength - maxRequestLength);
                     var writtenItem1 = new WrittenItem(
                       ModbusFunctionConstants.WriteMultipleHoldingRegisters,
                       (ushort)(UpdatedItems.HoldingRegistersStartId + maxRequestLength),
-                      temp,
-                      43)
+                      secondRequestLength,
+                      UpdatedItems.ConfigurationSecondWrite)
                                        {
-                                         DataArray = new byte[(temp * 2) + 1]
+                                         DataArray = new byte[(secondRequestLength * 2) + 1]
                                        };
-                    writtenItem1.DataArray[0] = (byte)(temp * 2);
+                    writtenItem1.DataArray[0] = (byte)(secondRequestLength * 2);
 
-                    for (var i = 0; i < temp; i++)
+                    for (var i = 0; i < secondRequestLength; i++)
                     {
                       writtenItem1.DataArray[(i * 2) + 1] = (byte)(regArray[((maxRequestLength + i) * 2)] & 0xFF);
                       writtenItem1.DataArray[(i * 2) + 2] =
@@ -509,18 +506,18 @@ namespace SpeedGovernorConfiguration
                     var writtenItem = new WrittenItem(
                       ModbusFunctionConstants.WriteMultipleHoldingRegisters,
                       UpdatedItems.HoldingRegistersStartId,
-                      writeRegLegth,
-                      42)
+                      writeRegLength,
+                      UpdatedItems.ConfigurationWrite)
                                         {
                                           DataArray =
                                             new byte
                                       [
-                                        (writeRegLegth * 2) +
+                                        (writeRegLength * 2) +
                                         1]
                                         };
-                    writtenItem.DataArray[0] = (byte)(writeRegLegth * 2);
+                    writtenItem.DataArray[0] = (byte)(writeRegLength * 2);
                     byte[] regArray = StringToByteArray(valuesValue);
-                    for (var i = 0; i < writeRegLegth; i++)
+                    for (var i = 0; i < writeRegLength; i++)
                     {
                       writtenItem.DataArray[(i * 2) + 1] = (byte)(regArray[i * 2] & 0xFF);
                       writtenItem.DataArray[(i * 2) + 2] = (byte)(regArray[(i * 2) + 1] & 0xFF);
@@ -539,7 +536,7 @@ namespace SpeedGovernorConfiguration
                       ModbusFunctionConstants.WriteMultipleHoldingRegisters,
                       UpdatedItems.HoldingRegSG300SpeedSelStartId,
                       UpdatedItems.HoldingRegSG300SpeedSelLength,
-                      42)
+                      UpdatedItems.ConfigurationWrite)
                     {
                       DataArray =
                         new byte[(UpdatedItems.HoldingRegSG300SpeedSelLength * 2) + 1]

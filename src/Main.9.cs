@@ -96,15 +96,15 @@ namespace SpeedGovernorConfiguration
                                 currCheckOrder++;
                                 break;
                             case "ControllerType":
-                                String controllertype = reader.ReadString();
-                                if (currCheckOrder == 1 && int.TryParse(controllertype, out controllerType))
+                                String controllerTypeValue = reader.ReadString();
+                                if (currCheckOrder == 1 && int.TryParse(controllerTypeValue, out controllerType))
                                 {
                                     currCheckOrder++;
                                 }
                                 break;
                             case "FirmwareVersion":
-                                String firmversion = reader.ReadString();
-                                if (currCheckOrder == 2 && int.TryParse(firmversion, out firmwareVersion))
+                                String firmwareVersionValue = reader.ReadString();
+                                if (currCheckOrder == 2 && int.TryParse(firmwareVersionValue, out firmwareVersion))
                                 {
                                     currCheckOrder++;
                                 }
@@ -113,8 +113,8 @@ namespace SpeedGovernorConfiguration
                                 currCheckOrder++;
                                 break;
                             case "StartAddress":
-                                String startaddress = reader.ReadString();
-                                if (currCheckOrder == 4 && ushort.TryParse(startaddress, out holdingRegStartAddr))
+                                String startAddressValue = reader.ReadString();
+                                if (currCheckOrder == 4 && ushort.TryParse(startAddressValue, out holdingRegStartAddr))
                                 {
                                     currCheckOrder++;
                                 }
@@ -139,7 +139,7 @@ namespace SpeedGovernorConfiguration
                                         // of 10 registers starting at 50 needs exactly 40
                                         // characters of data; text that is not hex, or any other
                                         // start address or length, is rejected as the wrong format.
-                                        if (IsHex(data) && 50 == holdingRegStartAddr && (data.Length) == holdingRegLen * 4)
+                                        if (IsHex(data) && UpdatedItems.HoldingRegistersStartId == holdingRegStartAddr && (data.Length) == holdingRegLen * 4)
                                         {
                                             byte[] arrayOfBytes = StringToByteArray(data);
                                             FormConfigurationView viewForm = new FormConfigurationView();
@@ -169,45 +169,45 @@ namespace SpeedGovernorConfiguration
         private void buttonFullLoadCurrentSet_Click(object sender, EventArgs e)
         {
            ushort fullLoad = 0;
-           string Solinoid = "";
+           string solenoidText = "";
            indicatorWidgetActuatorPosition.SliderName = "Slider1";
-           if (_controllerType == 1000)
+           if (_controllerType == (int)ControllerType.HSG100)
            {
-               Solinoid = indicatorWidgetActuatorPosition.Value.ToString();
+               solenoidText = indicatorWidgetActuatorPosition.Value.ToString();
            }
-           else if (_controllerType == 2000)
+           else if (_controllerType == (int)ControllerType.SHSG100)
            {
-               Solinoid = indicatorWidgetActuatorPosition.Value.ToString();
+               solenoidText = indicatorWidgetActuatorPosition.Value.ToString();
            }
-           else if (_controllerType == 3000)
+           else if (_controllerType == (int)ControllerType.SMSG100)
            {
-               Solinoid = indicatorWidgetActuatorPosition.Value.ToString();
+               solenoidText = indicatorWidgetActuatorPosition.Value.ToString();
            }
-           else if (_controllerType == 4000)
+           else if (_controllerType == (int)ControllerType.SMHSG100)
            {
-               Solinoid = indicatorWidgetActuatorPosition.Value.ToString();
+               solenoidText = indicatorWidgetActuatorPosition.Value.ToString();
            }
            else
            {
-               Solinoid = TextBoxLoadCurrent.Text;
+               solenoidText = TextBoxLoadCurrent.Text;
            }
 
             string fullloadStr = "";
-            if (_controllerType == 1000)
+            if (_controllerType == (int)ControllerType.HSG100)
             {
-                fullloadStr = ConvertDoubleToIntegerDigits(Solinoid, 1);
+                fullloadStr = ConvertDoubleToIntegerDigits(solenoidText, 1);
             }
-            else if (_controllerType == 2000)
+            else if (_controllerType == (int)ControllerType.SHSG100)
             {
-                fullloadStr = ConvertDoubleToIntegerDigits(Solinoid, 1);
+                fullloadStr = ConvertDoubleToIntegerDigits(solenoidText, 1);
             }
-            else if (_controllerType == 3000)
+            else if (_controllerType == (int)ControllerType.SMSG100)
             {
-                fullloadStr = ConvertDoubleToIntegerDigits(Solinoid, 1);
+                fullloadStr = ConvertDoubleToIntegerDigits(solenoidText, 1);
             }
-            else if (_controllerType == 4000)
+            else if (_controllerType == (int)ControllerType.SMHSG100)
             {
-                fullloadStr = ConvertDoubleToIntegerDigits(Solinoid, 1);
+                fullloadStr = ConvertDoubleToIntegerDigits(solenoidText, 1);
             }
             else
             {
@@ -216,11 +216,11 @@ namespace SpeedGovernorConfiguration
                 // assuming the digit count means decimal places kept.
                 if (_firmwareVersion >= 240)
                 {
-                    fullloadStr = ConvertDoubleToIntegerDigits(Solinoid, 3);
+                    fullloadStr = ConvertDoubleToIntegerDigits(solenoidText, 3);
                 }
                 else
                 {
-                    fullloadStr = ConvertDoubleToIntegerDigits(Solinoid, 2);    
+                    fullloadStr = ConvertDoubleToIntegerDigits(solenoidText, 2);    
                 }
                 
             }
@@ -229,76 +229,76 @@ namespace SpeedGovernorConfiguration
             if (!ushort.TryParse(fullloadStr, out fullLoad))
                 return;
 
-            PutWriteSingleRegisterInQueue(71, 21, fullLoad);
+            PutWriteSingleRegisterInQueue(71, UpdatedItems.FullLoadCurrentWrite, fullLoad);
         }
 
         private void buttonIdleLoadCurrentSet_Click(object sender, EventArgs e)
         {
-            ushort fullLoad = 0;
-            string Solinoid = "";
+            ushort noLoad = 0;
+            string solenoidText = "";
             indicatorWidgetActuatorPosition.SliderName = "Slider1";
-            if (_controllerType == 1000)
+            if (_controllerType == (int)ControllerType.HSG100)
             {
-                Solinoid = indicatorWidgetActuatorPosition.Value.ToString();
+                solenoidText = indicatorWidgetActuatorPosition.Value.ToString();
             }
-            else if (_controllerType == 2000)
+            else if (_controllerType == (int)ControllerType.SHSG100)
             {
-                Solinoid = indicatorWidgetActuatorPosition.Value.ToString();
+                solenoidText = indicatorWidgetActuatorPosition.Value.ToString();
             }
-            else if (_controllerType == 3000)
+            else if (_controllerType == (int)ControllerType.SMSG100)
             {
-                Solinoid = indicatorWidgetActuatorPosition.Value.ToString();
+                solenoidText = indicatorWidgetActuatorPosition.Value.ToString();
             }
-            else if (_controllerType == 4000)
+            else if (_controllerType == (int)ControllerType.SMHSG100)
             {
-                Solinoid = indicatorWidgetActuatorPosition.Value.ToString();
+                solenoidText = indicatorWidgetActuatorPosition.Value.ToString();
             }
             else
             {
-                Solinoid = TextBoxLoadCurrent.Text;
+                solenoidText = TextBoxLoadCurrent.Text;
             }
 
             string loadStr = "";
             ushort addr = 0;
-            if (_controllerType == 1000)
+            if (_controllerType == (int)ControllerType.HSG100)
             {
-                loadStr = ConvertDoubleToIntegerDigits(Solinoid, 1);
+                loadStr = ConvertDoubleToIntegerDigits(solenoidText, 1);
                 addr = 79;
             }
-            else if (_controllerType == 2000)
+            else if (_controllerType == (int)ControllerType.SHSG100)
             {
-                loadStr = ConvertDoubleToIntegerDigits(Solinoid, 1);
+                loadStr = ConvertDoubleToIntegerDigits(solenoidText, 1);
                 addr = 79;
             }
-            else if (_controllerType == 3000)
+            else if (_controllerType == (int)ControllerType.SMSG100)
             {
-                loadStr = ConvertDoubleToIntegerDigits(Solinoid, 1);
+                loadStr = ConvertDoubleToIntegerDigits(solenoidText, 1);
                 addr = 79;
             }
-            else if (_controllerType == 4000)
+            else if (_controllerType == (int)ControllerType.SMHSG100)
             {
-                loadStr = ConvertDoubleToIntegerDigits(Solinoid, 1);
+                loadStr = ConvertDoubleToIntegerDigits(solenoidText, 1);
                 addr = 79;
             }
             else
             {
                 if (_firmwareVersion >= 240)
                 {
-                    loadStr = ConvertDoubleToIntegerDigits(Solinoid, 3);
+                    loadStr = ConvertDoubleToIntegerDigits(solenoidText, 3);
                 }
                 else
                 {
-                    loadStr = ConvertDoubleToIntegerDigits(Solinoid, 2);
+                    loadStr = ConvertDoubleToIntegerDigits(solenoidText, 2);
                 }
 
                 // The idle load current register address depends on the controller family: 79 for
                 // types 1000 to 4000 and 73 for the others.
                 addr = 73;
             }
-            if (!ushort.TryParse(loadStr, out fullLoad))
+            if (!ushort.TryParse(loadStr, out noLoad))
                 return;
 
-            PutWriteSingleRegisterInQueue(addr, 34, fullLoad);
+            PutWriteSingleRegisterInQueue(addr, UpdatedItems.NoLoadCurrentWrite, noLoad);
         }
 
         /// <summary>
@@ -306,14 +306,13 @@ namespace SpeedGovernorConfiguration
         /// data array is the byte count 2 followed by the value in big-endian order, so 0x1234
         /// becomes 02 12 34.
         /// </summary>
-        private static void PutWriteSingleRegisterInQueue(ushort address, ushort writeCase, ushort valueToWrite)
+        private static void PutWriteSingleRegisterInQueue(ushort address, ushort writeCode, ushort valueToWrite)
         {
             // The queue is shared with the code that sends writes to the device, so enqueueing
             // happens under the collection's SyncRoot lock.
             lock (((ICollection)UpdatedItems.WrittenItems).SyncRoot)
             {
-                WrittenItem writtenItem;
-                writtenItem = new WrittenItem(16, address, 1, writeCase)
+                WrittenItem writtenItem = new WrittenItem(BaseTerm.ModbusFunctionConstants.WriteMultipleHoldingRegisters, address, 1, writeCode)
                 {
                     DataArray = new byte[] { 0x02, unchecked((byte)((valueToWrite >> 8) & 0xFF)), unchecked((byte)(valueToWrite & 0xFF)) }
                 };
@@ -403,8 +402,8 @@ namespace SpeedGovernorConfiguration
             // Tags 12 to 15 are paired options. Checking one clears its partner checkbox and
             // unchecking sets it, so exactly one of each pair stays selected before the write.
             if (((tag > 11) && (tag < 16))&&
-            ((_firmwareVersion >= 223 || (_firmwareVersion >= 151 && _controllerType == 1000) 
-            || (_firmwareVersion >= 151 && _controllerType == 4000) || (DeviceControllerType == ControllerType.SMSG100))))// cmds 12,13,14,15 - advanced options related controls 
+            ((_firmwareVersion >= 223 || (_firmwareVersion >= 151 && _controllerType == (int)ControllerType.HSG100) 
+            || (_firmwareVersion >= 151 && _controllerType == (int)ControllerType.SMHSG100) || (DeviceControllerType == ControllerType.SMSG100))))// cmds 12,13,14,15 - advanced options related controls 
             {
                  if ((tag == 13) && control.Checked)
                     cbLag.Checked = false;
@@ -477,8 +476,8 @@ namespace SpeedGovernorConfiguration
             ushort registerVal = 0;
             ushort i_bias = 0;
             if(_firmwareVersion >= 223 
-                || (_firmwareVersion >= 151 && _controllerType == 1000) 
-                || (_firmwareVersion >= 151 && _controllerType == 4000) || (DeviceControllerType == ControllerType.SMSG100))
+                || (_firmwareVersion >= 151 && _controllerType == (int)ControllerType.HSG100) 
+                || (_firmwareVersion >= 151 && _controllerType == (int)ControllerType.SMHSG100) || (DeviceControllerType == ControllerType.SMSG100))
             {
                 if (!ushort.TryParse(ConvertDoubleToIntegerDigits(nBiasVolatge.Text, 1), out i_bias))
                     return;
@@ -519,7 +518,7 @@ namespace SpeedGovernorConfiguration
             {
                 // Older firmware uses a fixed value of 50 in the high byte, speed input mode
                 // always on and bits 3 to 7 cleared.
-                registerVal = unchecked((ushort)((50 << 8)));
+                registerVal = (ushort)(50 << 8);
                 SetBit(ref registerVal, 0, true); //Speed Input Mode
 
                 if (comboBoxCanProtocol.SelectedIndex == 1)//CAN Protocol J1939
@@ -555,7 +554,7 @@ namespace SpeedGovernorConfiguration
             else 
                 address = 76;
               
-             PutWriteSingleRegisterInQueue(address, 37, registerVal);
+             PutWriteSingleRegisterInQueue(address, UpdatedItems.CanProtocolWrite, registerVal);
             // Clearing the active control moves focus off the combo box, which fires its Leave
             // handler and ends the changeable state.
             ActiveControl = null;
@@ -632,22 +631,22 @@ namespace SpeedGovernorConfiguration
         public void SetAdvancedOptions(bool enabled)
         {
             grpmoreOptions.Enabled = enabled;
-            if (_controllerType == 1000)
+            if (_controllerType == (int)ControllerType.HSG100)
             {
                 cbOvercurrentshutdown.ForeColor = Color.Gray;
                 cbOvercurrentshutdown.Enabled = false;
             }
-             else if (_controllerType == 2000)
+             else if (_controllerType == (int)ControllerType.SHSG100)
             {
                 cbOvercurrentshutdown.ForeColor = Color.Gray;
                 cbOvercurrentshutdown.Enabled = false;
             }
-             else if (_controllerType == 3000)
+             else if (_controllerType == (int)ControllerType.SMSG100)
             {
                 cbOvercurrentshutdown.ForeColor = Color.Gray;
                 cbOvercurrentshutdown.Enabled = false;
             }
-             else if (_controllerType == 4000)
+             else if (_controllerType == (int)ControllerType.SMHSG100)
             {
                 cbOvercurrentshutdown.ForeColor = Color.Gray;
                 cbOvercurrentshutdown.Enabled = false;
@@ -815,8 +814,7 @@ namespace SpeedGovernorConfiguration
             if (RecWR_ON == false)
             {
                 SaveFileDialog dialog = new SaveFileDialog();
-                DateTime today = DateTime.Now;
-                String str = today.ToString("yyyyMMdd_HHmmss");
+                String str = DateTime.Now.ToString("yyyyMMdd_HHmmss");
                 dialog.FileName = _controllerTypeName +"_"+ str + ".rec";
                 dialog.Filter = "XML File|*.rec";
                 dialog.OverwritePrompt = true;
@@ -875,28 +873,28 @@ namespace SpeedGovernorConfiguration
             String str;
 
             chart_HistRec.Series[0].Points.Clear();
-            label_SelectedFile.Text = dialog.SafeFileName.ToString();
+            label_SelectedFile.Text = dialog.SafeFileName;
 
          using (StreamReader read = new StreamReader(dialog.FileName ))
         {
             
             Indication_Range_Hist = 0;
-            string[] ToArray = { };
+            string[] fields = { };
             char[] delimiterChar = { ';' };
             // The column header is discarded, so data starts on the second line.
            str = read.ReadLine();
            while ((str = read.ReadLine()) != null)
             {
               
-                ToArray = str.Split(delimiterChar);
+                fields = str.Split(delimiterChar);
                 // Field 3 is the timestamp on the X axis and field 0 the actual speed on Y. A line
                 // with fewer than four fields throws.
-                chart_HistRec.Series[0].Points.AddXY(ToArray[3], ToArray[0]);
+                chart_HistRec.Series[0].Points.AddXY(fields[3], fields[0]);
 
                 // The range comes from the requested speed on the first data line only; later
                 // lines do not change it.
                 if (Indication_Range_Hist == 0)
-                   Indication_Range_Hist =   Convert.ToInt16(ToArray[1]);
+                   Indication_Range_Hist =   Convert.ToInt16(fields[1]);
 
                 }
         }

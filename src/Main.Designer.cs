@@ -419,7 +419,7 @@ namespace SpeedGovernorConfiguration
             }
 
 		    //  721148-CIU - Speed 3 disabled 
-			if(_firmwareVersion >= 151 && _controllerType == 2000) // 721148-CIU
+			if(_firmwareVersion >= 151 && _controllerType == (int)ControllerType.SHSG100) // 721148-CIU
             {
                 LabelSpeed3.ForeColor = System.Drawing.Color.DarkGray;
                 LabelSpeed3Unit.ForeColor = System.Drawing.Color.DarkGray;

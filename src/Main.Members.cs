@@ -243,7 +243,7 @@ namespace SpeedGovernorConfiguration
             }
 
             // Controller types 1000 to 4000 keep currents in tenths and no-load at 79.
-            bool hsgType = _controllerType == 1000 || _controllerType == 2000 || _controllerType == 3000 || _controllerType == 4000;
+            bool hsgType = _controllerType == (int)ControllerType.HSG100 || _controllerType == (int)ControllerType.SHSG100 || _controllerType == (int)ControllerType.SMSG100 || _controllerType == (int)ControllerType.SMHSG100;
             int currentDecimals = hsgType ? 1 : (_firmwareVersion >= 240 ? 3 : 2);
             ushort raw = Scaled(value, 0);
             // SHSG100 and SMSG100 keep acceleration and deceleration at 81/82, in the advanced block.

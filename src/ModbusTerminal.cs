@@ -231,7 +231,7 @@ namespace Modbus.Windows.Terminal
         void Write(Func<byte[], int, byte[]> exchange, WrittenItem item)
         {
             int code = item.ItemNameCode;
-            bool saveLoad = code >= UpdatedItems.RestoreStratUpValuesWrite && code <= UpdatedItems.ConfigurationSecondWrite;
+            bool saveLoad = code >= UpdatedItems.RestoreStartUpValuesWrite && code <= UpdatedItems.ConfigurationSecondWrite;
             string name = code >= 0 && code < UpdatedItems.WrittenMessages.Length ? UpdatedItems.WrittenMessages[code] : null;
             if (saveLoad)
             {

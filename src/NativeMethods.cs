@@ -59,13 +59,12 @@ namespace SpeedGovernorConfiguration
         {
            
             // A null class name matches windows of any class, so only the title is compared.
-            IntPtr windoweHandle = FindWindow(null, windowTitle);
-            if (windoweHandle != IntPtr.Zero)
+            IntPtr windowHandle = FindWindow(null, windowTitle);
+            if (windowHandle != IntPtr.Zero)
             {
-                // The value 3 is SW_MAXIMIZE. Maximising first ensures a minimised window is
-                // restored before it is focused.
-                ShowWindow((int)windoweHandle, 3);
-                SetForegroundWindow(windoweHandle);
+                // Maximising first ensures a minimised window is restored before it is focused.
+                ShowWindow((int)windowHandle, (int)ShowWindowOptions.MAXIMIZE);
+                SetForegroundWindow(windowHandle);
             
                 return true;
             }

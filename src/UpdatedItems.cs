@@ -76,8 +76,8 @@ namespace SpeedGovernorConfiguration
 
         public const ushort CanProtocolWrite = 37;
 
-        public const ushort RestoreStratUpValuesWrite = 40;
-        public const ushort RestoreStratUpValuesSecondWrite = 41;
+        public const ushort RestoreStartUpValuesWrite = 40;
+        public const ushort RestoreStartUpValuesSecondWrite = 41;
 
         /// <summary>
         /// This is declared as int while its neighbours are ushort, but it is still used as a write
@@ -126,7 +126,7 @@ namespace SpeedGovernorConfiguration
         /// Fills the display names for write codes. HSG100 labels current values as positions, and
         /// only HSG100 gets the second PID set and the direction setting.
         /// </summary>
-        public static void InitWrittenMeassages(int controllerType)
+        public static void InitWrittenMessages(int controllerType)
         {
             WrittenMessages[OverSpeedWrite] = "Over speed";
             WrittenMessages[StartPosWrite] = "Start position";
@@ -204,9 +204,8 @@ namespace SpeedGovernorConfiguration
             WrittenItems.Clear();
             RequestedItems.Clear();
 
-            // The input registers are always polled first. They reuse the holding start address
-            // because both start at 50.
-            RequestedItems.Add(new RequestedItem(4, HoldingRegisterStartId, InputRegisterLength, InputRegisterStart));
+            // The input registers are always polled first.
+            RequestedItems.Add(new RequestedItem(BaseTerm.ModbusFunctionConstants.ReadInputRegisters, InputRegisterStartId, InputRegisterLength, InputRegisterStart));
             // A read longer than the limit is split in two. For example, a length of 40 would give
             // registers 50–76 (27 registers) followed by 77–89 (13 registers).
             if(HoldingRegisterLength > MaxHoldingRegisterRequestLength)
