@@ -13,7 +13,7 @@ namespace SpeedGovernorConfiguration
 {
     public partial class Main
     {
-        #region Chart Selection Methode
+        #region Chart Selection Method
         /// <summary>
         /// Shared handler for the history zoom radio buttons. The first checked button wins and
         /// returns. The fixed zooms centre the Y axis on Indication_Range_Hist and always give ten
@@ -31,14 +31,14 @@ namespace SpeedGovernorConfiguration
                 chart_HistRec.ChartAreas[0].AxisY.LabelStyle.Interval = 20;
                 // User Zoom Reset
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-                // Cursor only in X Axix
+                // Cursor only in X Axis
                 chart_HistRec.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
                 // In the fixed modes only X can be selected, so a drag cannot move the Y range
                 // away from the chosen span.
                 chart_HistRec.ChartAreas[0].CursorY.IsUserSelectionEnabled = false;
-                // X Axix Enabled with User Selection only
+                // X Axis Enabled with User Selection only
                 chart_HistRec.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
-                // Y Axix Disabled with User Selection
+                // Y Axis Disabled with User Selection
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.Zoomable = false;
                 return;
             }
@@ -52,12 +52,12 @@ namespace SpeedGovernorConfiguration
                 chart_HistRec.ChartAreas[0].AxisY.LabelStyle.Interval = 10;
                 // User Zoom Reset
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-                // Cursor only in X Axix
+                // Cursor only in X Axis
                 chart_HistRec.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
                 chart_HistRec.ChartAreas[0].CursorY.IsUserSelectionEnabled = false;
-                // X Axix Enabled with User Selection only
+                // X Axis Enabled with User Selection only
                 chart_HistRec.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
-                // Y Axix Disabled with User Selection
+                // Y Axis Disabled with User Selection
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.Zoomable = false;
                 return;
             }
@@ -71,12 +71,12 @@ namespace SpeedGovernorConfiguration
                 chart_HistRec.ChartAreas[0].AxisY.LabelStyle.Interval = 5;
                 // User Zoom Reset
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-                // Cursor only in X Axix
+                // Cursor only in X Axis
                 chart_HistRec.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
                 chart_HistRec.ChartAreas[0].CursorY.IsUserSelectionEnabled = false;
-                // X Axix Enabled with User Selection only
+                // X Axis Enabled with User Selection only
                 chart_HistRec.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
-                // Y Axix Disabled with User Selection
+                // Y Axis Disabled with User Selection
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.Zoomable = false;
                 return;
             }
@@ -86,18 +86,18 @@ namespace SpeedGovernorConfiguration
             // and Y can both be dragged.
             if (radioButton_Hist_Userdef.Checked)
             {
-                // Cursor both in X and Y Axix
+                // Cursor both in X and Y Axis
                 chart_HistRec.ChartAreas[0].CursorY.IsUserSelectionEnabled = true;
-                // Y Axix Enabled with User Selection
+                // Y Axis Enabled with User Selection
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.Zoomable = true;
                 // Chart Selection(Reset) button visible
                 Button_Hist_Reset.Visible = true;
-                // Cursor both in X and Y Axix
+                // Cursor both in X and Y Axis
                 chart_HistRec.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
                 chart_HistRec.ChartAreas[0].CursorY.IsUserSelectionEnabled = true;
-                // X Axix Enabled with User Selection
+                // X Axis Enabled with User Selection
                 chart_HistRec.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
-                // Y Axix Enabled with User Selection
+                // Y Axis Enabled with User Selection
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.Zoomable = true;
                 return;
             }
@@ -112,12 +112,12 @@ namespace SpeedGovernorConfiguration
                 chart_HistRec.ChartAreas[0].AxisY.LabelStyle.Interval = Double.NaN;
                 // User Zoom Reset
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-                // Cursor only in X Axix
+                // Cursor only in X Axis
                 chart_HistRec.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
                 chart_HistRec.ChartAreas[0].CursorY.IsUserSelectionEnabled = false;
-                // X Axix Enabled with User Selection only
+                // X Axis Enabled with User Selection only
                 chart_HistRec.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
-                // Y Axix Disabled with User Selection
+                // Y Axis Disabled with User Selection
                 chart_HistRec.ChartAreas[0].AxisY.ScaleView.Zoomable = false;
                 return;
             }
@@ -131,12 +131,12 @@ namespace SpeedGovernorConfiguration
             chart_HistRec.ChartAreas[0].AxisY.LabelStyle.Interval = Double.NaN;
             // Zoom reset
             chart_HistRec.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-            // Cursor only in X Axix
+            // Cursor only in X Axis
             chart_HistRec.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
             chart_HistRec.ChartAreas[0].CursorY.IsUserSelectionEnabled = false;
-            // X Axix Enabled with User Selection only
+            // X Axis Enabled with User Selection only
             chart_HistRec.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
-            // Y Axix Disabled with User Selection
+            // Y Axis Disabled with User Selection
             chart_HistRec.ChartAreas[0].AxisY.ScaleView.Zoomable = false;
             return;
         }
@@ -151,7 +151,7 @@ namespace SpeedGovernorConfiguration
             Button_Hist_Reset.Visible = true;
         }
         #region RECORD Speed Chart
-        private void button_clearPoints_Click_1(object sender, EventArgs e)
+        private void button_clearPoints_Click(object sender, EventArgs e)
         {
             // Both history queues are emptied in the same step, so neither keeps entries from the
             // old recording.
@@ -282,7 +282,7 @@ namespace SpeedGovernorConfiguration
         /// These paint handlers all call the form's own OnPaint with the event args of the control.
         /// If it throws, the error is logged and the whole form is invalidated, so it paints again.
         /// </summary>
-        private void grpBoxGovernerValues_Paint(object sender, PaintEventArgs e)
+        private void grpBoxGovernorValues_Paint(object sender, PaintEventArgs e)
         {
             try
             {
@@ -308,7 +308,7 @@ namespace SpeedGovernorConfiguration
             }
         }
 
-        private void gppPID1_Paint(object sender, PaintEventArgs e)
+        private void grpPid1_Paint(object sender, PaintEventArgs e)
         {
             try
             {
@@ -411,7 +411,7 @@ namespace SpeedGovernorConfiguration
         /// Acts only while _readDeviceTimer runs and the sender is a CheckBox whose Tag parses as a
         /// ushort.
         /// </summary>
-        private void checkBoxExtra_MouseClick(object sender, MouseEventArgs e)
+        private void checkBoxDiagnoses_MouseClick(object sender, MouseEventArgs e)
         {
             if (!_readDeviceTimer.Enabled)
                 return;
@@ -424,18 +424,18 @@ namespace SpeedGovernorConfiguration
             if (!ushort.TryParse(checkBox.Tag.ToString(), out regAddr))
                 return;
 
-            ushort mask = 0;
+            ushort registerValue = 0;
 
             // Only bit 15 of REG40069 follows checkBoxDiagnoses, and the other bits are kept. With
             // REG40069 = 0x0005 the value is 0x8005 when checked and 0x0005 when unchecked.
             if (checkBoxDiagnoses.Checked)
-                mask = (ushort) (REG40069 | 32768);
+                registerValue = (ushort) (REG40069 | 32768);
             else
-                mask = (ushort) (REG40069 & 32767);
+                registerValue = (ushort) (REG40069 & 32767);
 
             // The new word goes to PutWriteSingleRegisterInQueue, and REG40069 itself is left
             // unchanged here.
-            PutWriteSingleRegisterInQueue(68, UpdatedItems.CanProtocolWrite, mask);
+            PutWriteSingleRegisterInQueue(68, UpdatedItems.CanProtocolWrite, registerValue);
         }
 
         private void toolstripMenuHSG100_Click(object sender, EventArgs e)

@@ -21,8 +21,8 @@ namespace SpeedGovernorConfiguration
     {
         #region Methods
         /// <summary>
-        /// Builds every control first and suspends layout, so the Part2 to Part7 calls must run
-        /// after both steps.
+        /// Builds every control first and suspends layout, so the InitializeComponentPart2 to
+        /// InitializeComponentPart7 calls must run after both steps.
         /// </summary>
         private void InitializeComponent()
         {
@@ -703,7 +703,7 @@ namespace SpeedGovernorConfiguration
             this.Button_Record.TabIndex = 10;
             this.toolTipFromCode.SetToolTip(this.Button_Record, "Save ");
             this.Button_Record.UseVisualStyleBackColor = true;
-            this.Button_Record.Click += new System.EventHandler(this.button1_Click_1);
+            this.Button_Record.Click += new System.EventHandler(this.Button_Record_Click);
             // 
             // button_ResetSelection
             // 
@@ -728,7 +728,7 @@ namespace SpeedGovernorConfiguration
             this.button_Recording.TabIndex = 8;
             this.toolTipFromCode.SetToolTip(this.button_Recording, "Start  / Stop Speed History");
             this.button_Recording.UseVisualStyleBackColor = true;
-            this.button_Recording.Click += new System.EventHandler(this.button1_Click);
+            this.button_Recording.Click += new System.EventHandler(this.button_Recording_Click);
             // 
             // ledBulb_DF_Switch
             // 

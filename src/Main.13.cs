@@ -43,7 +43,7 @@ namespace SpeedGovernorConfiguration
             cbOvercurrentshutdown.Leave += (this.checkBox_Leave);
             cbOvercurrentshutdown.MouseLeave += (this.checkBox_Leave);
             // 
-            // checkBoxOverspeedlatching
+            // cbOverspeedlatching
             //
             
             cbOverspeedlatching.Anchor = AnchorStyles.Left;
@@ -65,7 +65,7 @@ namespace SpeedGovernorConfiguration
             cbOverspeedlatching.Leave += (this.checkBox_Leave);
             cbOverspeedlatching.MouseLeave += (this.checkBox_Leave);
             // 
-            // checkBoxExtspeedInput
+            // cbExtspeedInput
             // 
             
 
@@ -87,7 +87,7 @@ namespace SpeedGovernorConfiguration
             cbExtspeedInput.Leave += (this.checkBox_Leave);
             cbExtspeedInput.MouseLeave += (this.checkBox_Leave);
             // 
-            // labelV
+            // lbV
             // 
             lbV.Anchor = AnchorStyles.Left;
             lbV.AutoSize = true;

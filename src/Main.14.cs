@@ -59,7 +59,6 @@ namespace SpeedGovernorConfiguration
         static Mutex mutex = new Mutex();
 
         delegate void InitControls(bool enableStatus);
-        delegate void InvokDelegate();
         delegate void InvokeDelegate(string s, int t); //string s, int t
         delegate void ShowExceptionDelegate(CommPortException e);
 

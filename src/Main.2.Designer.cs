@@ -482,7 +482,7 @@ namespace SpeedGovernorConfiguration
             this.checkBoxDiagnoses.Visible = false;
             this.checkBoxDiagnoses.Enter += new EventHandler(this.checkBox_Enter);
             this.checkBoxDiagnoses.Leave += new EventHandler(this.checkBox_Leave);
-            this.checkBoxDiagnoses.MouseClick += new MouseEventHandler(this.checkBoxExtra_MouseClick);
+            this.checkBoxDiagnoses.MouseClick += new MouseEventHandler(this.checkBoxDiagnoses_MouseClick);
             this.tabPageMainConfigurations.Controls.Add(this.tableLayoutPanel100);
             this.tabPageMainConfigurations.Location = new Point(4, 0x16);
             this.tabPageMainConfigurations.Margin = new Padding(0);

@@ -30,14 +30,14 @@ namespace SpeedGovernorConfiguration
 			DialogResult = DialogResult.Cancel;
 			// BeginInvoke delays the close until after the current message has been handled, so it
 			// also works while the form is still loading.
-			this.BeginInvoke(new InvokDelegate(this.CloseThisForm));
+			this.BeginInvoke(new MethodInvoker(this.CloseThisForm));
 		}
 		private void CloseThisForm()
 		{
 			this.Close();
 
 		}
-		#region GetCurrentOSinfo().
+		#region OS information.
 		internal enum WindowsVersions
 		{
 			Win95, Win98, WinMe,
@@ -130,7 +130,7 @@ namespace SpeedGovernorConfiguration
 		/// <summary>
 		/// To Get Os Name and details from the machine which is running this Application
 		/// </summary>
-		private void GetOSName()
+		private void LogOSDetails()
 		{
 			Boolean IsServer;
 			Log.Info("Operating System Detaiils");
@@ -249,9 +249,7 @@ namespace SpeedGovernorConfiguration
 				Log.Info("32-Bit Processer");
 			}
 			Log.Info("MachineName : " + Environment.MachineName);
-			int ptrValue = IntPtr.Size;
- 
-			Log.Info("Pointer Size :" + ptrValue.ToString());
+			Log.Info("Pointer Size :" + IntPtr.Size.ToString());
 		}
 		/// <summary>
 		/// To make the Application to Come to forefront
@@ -400,7 +398,7 @@ namespace SpeedGovernorConfiguration
 			return isAdmin;
 		}
 		#endregion
-		#region  Refactored.
+		#region ReadDeviceTimerElapsed() usbEvent_receiver().
 		/// <summary>
 		/// Timer callback on a pool thread. HID takes priority over serial. A serial failure stops
 		/// the timer, so the exception is not repeated on every tick.
@@ -457,27 +455,27 @@ namespace SpeedGovernorConfiguration
 		#endregion
 		#region InitControls.
 		/// <summary>
-		/// ControllerType selects the layout: 0 and 101 are speed controllers, 105 is the dual fuel
+		/// layoutType selects the layout: 0 and 101 are speed controllers, 105 is the dual fuel
 		/// layout, and 301 is the pressure layout. Any other value keeps only the shared settings
 		/// made before the switch. The needle lookups by name assume those elements exist in the
 		/// instrument designs.
 		/// </summary>
-		void InitControlsScreen(bool enableStatus,bool enableStatusDF, object[] ComboPosmode, string TXT_Speed, string TXT_SpeedUnit, int ControllerType)
+		void InitControlsScreen(bool enableStatus,bool enableStatusDF, object[] positionModeItems, string speedText, string speedUnitText, int layoutType)
 		{
 			comboBoxPositionMode.Items.Clear();
 			groupBoxChoperFreq.Visible = true;
 			numericUpDownSpeed3.DecimalPlaces = 0;
 			numericUpDownSpeed3.Increment = 1;
 
-			comboBoxPositionMode.Items.AddRange(ComboPosmode);
+			comboBoxPositionMode.Items.AddRange(positionModeItems);
 			ledBulb_DualFuel.Visible = enableStatusDF;
 			ledBulb_DF_Switch.Visible = false;
 			ledBulb_GasP.Visible = false;
 			ledBulb_ShutDown.Visible = false;
 			label_DualFuel.Visible = enableStatusDF;
 			groupBoxPid2.Visible = enableStatus;
-			LabelSpeed1.Text = TXT_Speed;
-			LabelSpeed1Unit.Text = TXT_SpeedUnit;
+			LabelSpeed1.Text = speedText;
+			LabelSpeed1Unit.Text = speedUnitText;
 			foreach (Control myControl in tableLayoutPanelSpeedParas.Controls)
 			{
 				if (myControl.Name.StartsWith("L"))
@@ -513,18 +511,16 @@ namespace SpeedGovernorConfiguration
 				}
 			}
 			labelSpeedControlVolt.Text = "Speed Control Voltage";
-			PerpetuumSoft.Instrumentation.Model.Needle ndlOverSpeedPWM = null;
-			ndlOverSpeedPWM = (PerpetuumSoft.Instrumentation.Model.Needle)IndicatorWidgetPWM.Instrument.GetByName("NeedleOverSpeed");
+			PerpetuumSoft.Instrumentation.Model.Needle ndlOverSpeedPWM = (PerpetuumSoft.Instrumentation.Model.Needle)IndicatorWidgetPWM.Instrument.GetByName("NeedleOverSpeed");
 
-			PerpetuumSoft.Instrumentation.Model.Needle ndlOverSpeed = null;
-			ndlOverSpeed = (PerpetuumSoft.Instrumentation.Model.Needle)indicatorWidget_Speed.Instrument.GetByName("NeedleOverSpeed");
+			PerpetuumSoft.Instrumentation.Model.Needle ndlOverSpeed = (PerpetuumSoft.Instrumentation.Model.Needle)indicatorWidget_Speed.Instrument.GetByName("NeedleOverSpeed");
 
 
 			CheckBoxSpeedSelection.Text = "Synch. / Load Sharing";
 			CheckBoxDigitalMode.Text = "Binary Speed Up Down";
 			LabelSpeed2Unit.Text = "RPM";
 			groupBoxActuatorPosition.Text = "Actuator Position";
-			switch (ControllerType)
+			switch (layoutType)
 			{
 				case 0:
 					LabelPosMode.Text = "Position Mode";
@@ -888,7 +884,7 @@ namespace SpeedGovernorConfiguration
 			}
 		}
 		#endregion
-		#region OnDataReceived() OnClose() OnOpen().
+		#region OnClose() OnOpen().
 		/// <summary>
 		/// The UI part is posted via AfterOnClose. The read timer is stopped only if no HID device
 		/// is still being polled.
@@ -1002,7 +998,7 @@ namespace SpeedGovernorConfiguration
 					int noOfHidDevice = 0;
 					if (_theReferenceUsbDevice == null)
 					{
-						_theReferenceUsbDevice = new usbReferenceDevice(1240, 10);
+						_theReferenceUsbDevice = new usbReferenceDevice(1240, SerialPid);
 					}
 					_theReferenceUsbDevice.findHidDevices(ref DevicePath, ref noOfHidDevice);
 					foreach (String detailPath in DevicePath)
@@ -1023,18 +1019,18 @@ namespace SpeedGovernorConfiguration
 							// Device paths carry the ids as four hex digits after "vid_" and
 							// "pid_", so they are parsed with AllowHexSpecifier. For example
 							// "pid_000a" gives 10.
-							String vIdN = DevicePath[i].Substring(idbegin + 4).Substring(0, 4);
+							String vidText = DevicePath[i].Substring(idbegin + 4).Substring(0, 4);
 							int vidInt = 0;
-							if (int.TryParse(vIdN, System.Globalization.NumberStyles.AllowHexSpecifier, null, out vidInt) && vidInt == 1240)
+							if (int.TryParse(vidText, System.Globalization.NumberStyles.AllowHexSpecifier, null, out vidInt) && vidInt == 1240)
 							{
-								Log.Info("HID Vid Detected : " + vIdN);
+								Log.Info("HID Vid Detected : " + vidText);
 								int idbegin2 = DevicePath[i].IndexOf("pid_");
 								if (idbegin2 >= 0)
 								{
-									String pIdN = DevicePath[i].Substring(idbegin2 + 4).Substring(0, 4);
-									Log.Info("HID Pid Detected : " + pIdN);
+									String pidText = DevicePath[i].Substring(idbegin2 + 4).Substring(0, 4);
+									Log.Info("HID Pid Detected : " + pidText);
 									int pidInt = 0;
-									if (int.TryParse(pIdN, System.Globalization.NumberStyles.AllowHexSpecifier, null, out pidInt))
+									if (int.TryParse(pidText, System.Globalization.NumberStyles.AllowHexSpecifier, null, out pidInt))
 									{
 										pidlist.Add(pidInt);
 									}
@@ -1052,16 +1048,16 @@ namespace SpeedGovernorConfiguration
 							// Another instance bound to this device shows a window title equal to
 							// this title plus the device name. A match means the device is already
 							// served, so it is skipped.
-							String nPIDList = this.Text.ToString();
-							nPIDList = nPIDList + "  " + pidDic[key];
-							Log.Info("USB Attach nPIDList :" + nPIDList);
+							String formName = this.Text;
+							formName = formName + "  " + pidDic[key];
+							Log.Info("USB Attach nPIDList :" + formName);
 							Process[] pro = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
 
 							bool isRunning = false;
 							foreach (Process proc in pro)
 							{
 								Log.Info(string.Format("Process {0} ID: {1} Title: {2}", proc.ProcessName, proc.Id, proc.MainWindowTitle));
-								if (nPIDList.Equals(proc.MainWindowTitle.Trim()))
+								if (formName.Equals(proc.MainWindowTitle.Trim()))
 								{
 									Log.Info("one instance of " + pidDic[key] + " is already Running ,Cann't Run one More instance");
 									isRunning = true;
@@ -1074,19 +1070,19 @@ namespace SpeedGovernorConfiguration
 								// If the ini flag for this product id is above 0, another instance
 								// has claimed the device even though no matching window title was
 								// found. A missing entry counts as 0.
-								String activity_stat = BaseTerm.ini.ReadValue("PID", key.ToString(), "");
+								String iniPidFlagText = BaseTerm.ini.ReadValue("PID", key.ToString(), "");
 
-								int init_Status = 0;
-								if (!String.IsNullOrEmpty(activity_stat))
+								int iniPidFlag = 0;
+								if (!String.IsNullOrEmpty(iniPidFlagText))
 								{
-									init_Status = Convert.ToInt32(activity_stat);
+									iniPidFlag = Convert.ToInt32(iniPidFlagText);
 								}
 
-								if (init_Status > 0)
+								if (iniPidFlag > 0)
 								{
 									Log.Info("one instance of " + pidDic[key] + " is already Running ,Cann't Run one More instance");
 								}
-								else if (init_Status == 0)
+								else if (iniPidFlag == 0)
 								{
 									// Replacing the reference device drops the placeholder created
 									// with product id 10. The event handler must be attached
@@ -1112,19 +1108,19 @@ namespace SpeedGovernorConfiguration
 				}
 				else
 				{
-					int init_Status1 = 0;
+					int iniPidFlag = 0;
 
 					// For a serial device, any existing connection is torn down first. It is
 					// reopened only if the ini flag shows no other instance holds this serial
 					// product id.
 					Disconnect();
-					String activity_stat = BaseTerm.ini.ReadValue("PID", SerialPid.ToString(), "");
+					String iniPidFlagText = BaseTerm.ini.ReadValue("PID", SerialPid.ToString(), "");
 
-					if (!String.IsNullOrEmpty(activity_stat))
+					if (!String.IsNullOrEmpty(iniPidFlagText))
 					{
-						init_Status1 = Convert.ToInt32(activity_stat);
+						iniPidFlag = Convert.ToInt32(iniPidFlagText);
 					}
-					if (init_Status1 == 0)
+					if (iniPidFlag == 0)
 					{
 						Connect();
 					}

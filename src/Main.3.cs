@@ -91,11 +91,11 @@ namespace SpeedGovernorConfiguration
                     _theReferenceUsbDevice = new usbReferenceDevice(0x04D8, SerialPid);
                 }
                 _theReferenceUsbDevice.findHidDevices(ref hidDevices, ref foundDevices);
-                foreach (string strr in hidDevices)
+                foreach (string hidPath in hidDevices)
                 {
-                    if (!string.IsNullOrEmpty(strr))
+                    if (!string.IsNullOrEmpty(hidPath))
                     {
-                        stringList.Add(strr);
+                        stringList.Add(hidPath);
                     }
                 }
                 hidDevices = stringList.ToArray();
@@ -140,15 +140,11 @@ namespace SpeedGovernorConfiguration
                    
                 if (pIdList.Contains(pid))
                     {
-                        string formName = this.Text.ToString();
+                        string formName = this.Text;
                         formName = formName +"  "+ pidDic[pid];
 
                         Log.Info("Form Load nPIDList :" + formName);
-                        Process MyProcess;
-
-                        MyProcess = Process.GetCurrentProcess();
-
-                        Process[] AllProcesses = Process.GetProcessesByName(MyProcess.ProcessName);
+                        Process[] AllProcesses = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
                         bool bInstanceRunning = false;
 
                         int foundNonSGProcess = 0;
@@ -237,16 +233,16 @@ namespace SpeedGovernorConfiguration
                     return digits;
             }
             int length = digits.Length;
-            string _separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             if (length >= digitsAfter)
             {
-                digits = digits.Insert(length - digitsAfter, _separator);
+                digits = digits.Insert(length - digitsAfter, separator);
             }
 
             return digits;
         }
         #endregion
-        #region UI_Component_Event_Funciton
+        #region UI_Component_Event_Function
 
         // - This function is triggered on receiving ControllerType instruction response
         // by MyThread class.
@@ -462,8 +458,8 @@ namespace SpeedGovernorConfiguration
 
             _controllerTypeName = toolStripStatusLabelControllerTypeValue.Text;
             UpdatedItems.InitWrittenMessages(_controllerType);
-            ((PerpetuumSoft.Instrumentation.Model.Label)(((PerpetuumSoft.Instrumentation.Windows.Forms.Widget)IndicatorWidgetPWM).Instrument.GetByName("Label1"))).Text = "RPM";
-            ((PerpetuumSoft.Instrumentation.Model.Label)(((PerpetuumSoft.Instrumentation.Windows.Forms.Widget)indicatorWidget_Speed).Instrument.GetByName("Label1"))).Text = "RPM";
+            ((PerpetuumSoft.Instrumentation.Model.Label)IndicatorWidgetPWM.Instrument.GetByName("Label1")).Text = "RPM";
+            ((PerpetuumSoft.Instrumentation.Model.Label)indicatorWidget_Speed.Instrument.GetByName("Label1")).Text = "RPM";
 
             if (DeviceControllerType != ControllerType.SG105 && DeviceControllerType != ControllerType.SG300P)
             {
@@ -715,7 +711,7 @@ namespace SpeedGovernorConfiguration
                 // the previous one is disposed once replaced. On failure _currentImageName is not
                 // updated, so the load is retried next time.
                 Image previous = groupBoxWiring.BackgroundImage;
-                groupBoxWiring.BackgroundImage = (Image)Image.FromFile(filename);
+                groupBoxWiring.BackgroundImage = Image.FromFile(filename);
                 previous?.Dispose();
                 _currentImageName = filename;
             }
@@ -752,6 +748,6 @@ namespace SpeedGovernorConfiguration
                 }
             }
         }
-        #endregion Interface Controls
+        #endregion
     }
 }

@@ -63,7 +63,7 @@ namespace SpeedGovernorConfiguration
 		  
                 }
             }
-            #endregion clear
+            #endregion
 
             // This is refreshed on every read, unlike the startup snapshot, so a later save writes
             // the device's current values.
@@ -76,7 +76,7 @@ namespace SpeedGovernorConfiguration
             {
                 _advancedoptionVal = dataArray[(dataArray.Length - 1)];
                 // The low byte holds flag bits. Only bits 0, 3 and 4 are shown as checkboxes here.
-                BitArray _optionBits = new BitArray(BitConverter.GetBytes((ushort)_advancedoptionVal));
+                BitArray _optionBits = new BitArray(BitConverter.GetBytes(_advancedoptionVal));
                 // Each _checkBoxChangeEnabled slot is set while the user is editing that control.
                 // Skipping the update then keeps a poll from overwriting an unsent edit. The other
                 // _...Enabled arrays follow the same rule.
@@ -117,8 +117,7 @@ namespace SpeedGovernorConfiguration
                 {
                     // The high byte of the option word is the bias voltage in tenths of a volt.
                     // For example, 0x7B05 has a high byte of 123, which gives 12.3.
-                    double _value = ((dataArray[(dataArray.Length - 1)]) >> 8) / 10.0;
-                    nBiasVolatge.Text = _value.ToString();
+                    nBiasVolatge.Text = ((dataArray[(dataArray.Length - 1)] >> 8) / 10.0).ToString();
                 }
             }
             // Values of 10 or less are raised to 10 before use. This also covers zero, so the
@@ -130,19 +129,19 @@ namespace SpeedGovernorConfiguration
                 {
                     numericUpDownOverspeed.Text = _overSpeed.ToString();
                 }
-                Scale scale = (Scale)IndicatorWidgetPWM.Instrument.GetByName("Scale1");
-                Scale scale1 = (Scale)indicatorWidget_Speed.Instrument.GetByName("Scale1");
+                Scale pwmScale = (Scale)IndicatorWidgetPWM.Instrument.GetByName("Scale1");
+                Scale speedScale = (Scale)indicatorWidget_Speed.Instrument.GetByName("Scale1");
                 // The PWM and speed gauges get 200 of headroom above overspeed. An overspeed of
                 // 3000 gives a scale maximum of 3200.
-                scale.Maximum = _overSpeed + 200;
-                scale1.Maximum = _overSpeed + 200;
+                pwmScale.Maximum = _overSpeed + 200;
+                speedScale.Maximum = _overSpeed + 200;
             }
             else
             {
-                Scale scale = (Scale)IndicatorWidgetPWM.Instrument.GetByName("Scale1");
-                Scale scale1 = (Scale)indicatorWidget_Speed.Instrument.GetByName("Scale1");
-                scale.Maximum = 100;
-                scale1.Maximum = 100;
+                Scale pwmScale = (Scale)IndicatorWidgetPWM.Instrument.GetByName("Scale1");
+                Scale speedScale = (Scale)indicatorWidget_Speed.Instrument.GetByName("Scale1");
+                pwmScale.Maximum = 100;
+                speedScale.Maximum = 100;
             }
             // Register 1 packs two values. The low byte is start fuel, and the high byte is the FS
             // speed trim in tenths. For example, 0x3250 gives start fuel 80 and trim 5.0.
@@ -201,8 +200,8 @@ namespace SpeedGovernorConfiguration
                 indicatorWidgetActuatorPosition.Value = (double)dataArray[8] / 10.0;
                 PresScale = dataArray[9];
 
-                Scale scale1 = (Scale)indicatorWidgetActuatorPosition.Instrument.GetByName("Scale1");
-                scale1.Maximum = dataArray[9];
+                Scale positionScale = (Scale)indicatorWidgetActuatorPosition.Instrument.GetByName("Scale1");
+                positionScale.Maximum = dataArray[9];
             }
                     // Slider4 marks overspeed on both gauges. Slider5 is later set to the fuel
                     // limit on the same widgets, so SliderName must be set before each Value.
@@ -246,9 +245,9 @@ namespace SpeedGovernorConfiguration
             // on, because droop forces index 0 later in this method.
             if (!checkBoxEnableDroop.Checked && !comboBoxPositionMode.DroppedDown)
             {
-                UInt32 intvalue = (uint)((dataArray[11] & 0xFF00) >> 8);
+                UInt32 positionModeIndex = (uint)((dataArray[11] & 0xFF00) >> 8);
                     // A mode index beyond the list clears the selection (-1) instead of throwing.
-                    if (intvalue >= comboBoxPositionMode.Items.Count)
+                    if (positionModeIndex >= comboBoxPositionMode.Items.Count)
                     {
                         comboBoxPositionMode.SelectedIndex = -1;           
                     }
@@ -258,16 +257,16 @@ namespace SpeedGovernorConfiguration
                         // 0 to 4, provided the list is long enough.
                         if (DeviceControllerType == ControllerType.HSG100 || DeviceControllerType == ControllerType.SHSG100 || DeviceControllerType == ControllerType.SMHSG100 || DeviceControllerType == ControllerType.SMSG100)
                         {
-                            if (intvalue > -2 && intvalue < 3)
+                            if (positionModeIndex > -2 && positionModeIndex < 3)
                             {
-                                comboBoxPositionMode.SelectedIndex = (int)intvalue;
+                                comboBoxPositionMode.SelectedIndex = (int)positionModeIndex;
                             }
                         }
                         else
                         {
-                            if (intvalue > -2 && intvalue < 5)
+                            if (positionModeIndex > -2 && positionModeIndex < 5)
                             {
-                                comboBoxPositionMode.SelectedIndex = (int)intvalue;
+                                comboBoxPositionMode.SelectedIndex = (int)positionModeIndex;
                             }
                         }
                     }
@@ -616,13 +615,13 @@ namespace SpeedGovernorConfiguration
                     // external speed input source, which exists from firmware 205.
                     if ((DeviceControllerType == ControllerType.SG50) || (DeviceControllerType == ControllerType.SG100) || (DeviceControllerType == ControllerType.SG101) || (DeviceControllerType == ControllerType.SG200) || (DeviceControllerType == ControllerType.SG300) || (DeviceControllerType == ControllerType.SG55) || (DeviceControllerType == ControllerType.SG300P) || (DeviceControllerType == ControllerType.SG400))
                     {
-                        if (!_comboBoxCanProtocolChangable)
+                        if (!_comboBoxCanProtocolChangeable)
                         {
                             comboBoxCanProtocol.SelectedIndex = (dataArray[26] & 0x0002) >> 1;
                         }
                         if (_firmwareVersion >= 205)
                         {
-                            if (!_comboBoxExtSpeedInputChangable)
+                            if (!_comboBoxExtSpeedInputChangeable)
                             {
                                 comboBoxExtSpeedInput.SelectedIndex = (dataArray[26] & 0x0004) >> 2;
                                 // The external speed input selector can only be changed while
@@ -636,7 +635,7 @@ namespace SpeedGovernorConfiguration
                     }
                     else if ((DeviceControllerType == ControllerType.HSG100) && (_firmwareVersion >= 146))
                     {
-                        if (!_comboBoxCanProtocolChangable)
+                        if (!_comboBoxCanProtocolChangeable)
                         {
                             // Older HSG-family models keep the CAN protocol in bit 13 of register
                             // 18 instead of register 26.
@@ -649,14 +648,14 @@ namespace SpeedGovernorConfiguration
                     }
                     else if ((DeviceControllerType == ControllerType.SHSG100))
                     {
-                        if (!_comboBoxCanProtocolChangable)
+                        if (!_comboBoxCanProtocolChangeable)
                         {
                             comboBoxCanProtocol.SelectedIndex = (dataArray[18] & 0x2000) >> 13;
                         }
                     }
                     else if ((DeviceControllerType == ControllerType.SMHSG100))
                     {
-                        if (!_comboBoxCanProtocolChangable)
+                        if (!_comboBoxCanProtocolChangeable)
                         {
                             comboBoxCanProtocol.SelectedIndex = (dataArray[18] & 0x2000) >> 13;
                         }
@@ -797,7 +796,7 @@ namespace SpeedGovernorConfiguration
                 }
                 // "Speed 2" is only restored when the text box is not showing "Active" and no
                 // position mode is chosen. Otherwise the position mode label from above is kept.
-                if (!textBoxSpeed2.Text.ToString().Trim().Equals("Active") && comboBoxPositionMode.SelectedIndex < 1 && DeviceControllerType != ControllerType.SG300P)
+                if (!textBoxSpeed2.Text.Trim().Equals("Active") && comboBoxPositionMode.SelectedIndex < 1 && DeviceControllerType != ControllerType.SG300P)
                 {
                     LabelSpeed2.Text = "Speed 2";
                     LabelSpeed2Unit.Text = "RPM";
@@ -1042,12 +1041,12 @@ namespace SpeedGovernorConfiguration
             }
             // The whole of register 18 is split into bits. Bits 13, 14 and 15 are lead/lag,
             // coupling type and diagnostics.
-            BitArray _numtobits = new BitArray(BitConverter.GetBytes((ushort)dataArray[18]));
+            BitArray register18Bits = new BitArray(BitConverter.GetBytes(dataArray[18]));
             // Lead and lag are exclusive. Both boxes must be free of user edits before either is
             // set, or the pair could end up inconsistent.
             if (!_checkBoxChangeEnabled[13] && !_checkBoxChangeEnabled[15])
             {
-                if (_numtobits.Get(13) == true)
+                if (register18Bits.Get(13) == true)
                 {
                     // If bit is 1, lead
                     cbLead.Checked = true;
@@ -1062,7 +1061,7 @@ namespace SpeedGovernorConfiguration
             }
             if (!_checkBoxChangeEnabled[12] && !_checkBoxChangeEnabled[14])
             {
-                if (_numtobits.Get(14) == true)
+                if (register18Bits.Get(14) == true)
                 {
                     // If bit is 1, speedMeasurementCoupling
                     cbSoftCoupling.Checked = false;
@@ -1077,7 +1076,7 @@ namespace SpeedGovernorConfiguration
             }
             if (!_checkBoxChangeEnabled[17])
             {
-                if (_numtobits.Get(15) == true)
+                if (register18Bits.Get(15) == true)
                 {
                     // If bit is 1, diagnoses ON
                     checkBoxDiagnoses.Checked = true;
@@ -1110,7 +1109,7 @@ namespace SpeedGovernorConfiguration
             }
             if (CheckBoxThrottleToggle.Checked)
             {
-                #region Disable PidHold when can protoco is enabled
+                #region Disable PidHold when can protocol is enabled
                 // CAN protocol index 0 locks start fuel and both PID sets, so they cannot be
                 // edited from this form.
                 if (comboBoxCanProtocol.SelectedIndex == 0)
@@ -1139,7 +1138,7 @@ namespace SpeedGovernorConfiguration
                     SetPid1ConfigStatus(true);
                     SetPid2ConfigStatus(true);
                 }
-                #endregion Disable PidHold when can protoco is enabled
+                #endregion Disable PidHold when can protocol is enabled
             }
             else
             {
@@ -1151,7 +1150,7 @@ namespace SpeedGovernorConfiguration
                     SetPid2ConfigStatus(true);
                     if (!(DeviceControllerType == ControllerType.HSG100) && !(DeviceControllerType == ControllerType.SHSG100) && !(DeviceControllerType == ControllerType.SMHSG100) && !(DeviceControllerType == ControllerType.SMSG100))
                     {
-                        SetChopFrequecy(true, false);
+                        SetChopFrequency(true, false);
                     }
                 }
                 if (DeviceControllerType ==
@@ -1422,39 +1421,39 @@ namespace SpeedGovernorConfiguration
                     {
                         case 0:
                             RadioButton30.Checked = true;
-                            _frequencyChannel1 = 0;
+                            _frequencyChannelEx = 0;
                             break;
                         case 1:
                             RadioButton50.Checked = true;
-                            _frequencyChannel1 = 1;
+                            _frequencyChannelEx = 1;
                             break;
                         case 2:
                             RadioButton70.Checked = true;
-                            _frequencyChannel1 = 2;
+                            _frequencyChannelEx = 2;
                             break;
                         case 3:
                             RadioButton90.Checked = true;
-                            _frequencyChannel1 = 3;
+                            _frequencyChannelEx = 3;
                             break;
                         case 4:
                             RadioButton110.Checked = true;
-                            _frequencyChannel1 = 4;
+                            _frequencyChannelEx = 4;
                             break;
                         case 5:
                             RadioButton130.Checked = true;
-                            _frequencyChannel1 = 5;
+                            _frequencyChannelEx = 5;
                             break;
                         case 6:
                             RadioButton150.Checked = true;
-                            _frequencyChannel1 = 6;
+                            _frequencyChannelEx = 6;
                             break;
                         case 7:
                             radioButtonVariableFreq.Checked = true;
-                            _frequencyChannel1 = 7;
+                            _frequencyChannelEx = 7;
                             break;
                         case 8:
                             RadioButton190.Checked = true;
-                            _frequencyChannel1 = 8;
+                            _frequencyChannelEx = 8;
                             break;
                     }
                 }

@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 using BaseTerm;
 using Modbus.Windows.Terminal;
 using Modbus.Hardware.Windows.Terminal;
-using log4net;          // helpfull for debug
+using log4net;          // helpful for debug
 using log4net.Config;
 
 namespace SpeedGovernorConfiguration
@@ -111,11 +111,11 @@ namespace SpeedGovernorConfiguration
             _advancedoptionVal = dataArray[1];
             Array.Copy(dataArray, 0, _configHSG100AdvancedRegisterValuesToSave, 0, dataArray.Length);
 
-            BitArray bitArrayVal = new BitArray(BitConverter.GetBytes(_advancedoptionVal));
+            BitArray optionBits = new BitArray(BitConverter.GetBytes(_advancedoptionVal));
 
             if (!_checkBoxChangeEnabled[8])
             {
-                if (bitArrayVal.Get(0) == true)
+                if (optionBits.Get(0) == true)
                 {
                     cbOvercurrentshutdown.Checked = true;
                 }
@@ -125,12 +125,12 @@ namespace SpeedGovernorConfiguration
                 }
             }
 
-            if (!_comboBoxCanProtocolChangable)
+            if (!_comboBoxCanProtocolChangeable)
             {
                 comboBoxCanProtocol.SelectedIndex = (_advancedoptionVal >> 1) & 0x1;
             }
 
-            if (!_comboBoxExtSpeedInputChangable)
+            if (!_comboBoxExtSpeedInputChangeable)
             {
                 comboBoxExtSpeedInput.SelectedIndex = (_advancedoptionVal >> 2) & 0x1;
                 if (DeviceControllerType == ControllerType.SHSG100)
@@ -150,7 +150,7 @@ namespace SpeedGovernorConfiguration
 
             if (!_checkBoxChangeEnabled[9])
             {
-                if (bitArrayVal.Get(3) == true)
+                if (optionBits.Get(3) == true)
                 {
                     cbOverspeedlatching.Checked = true;
                 }
@@ -162,7 +162,7 @@ namespace SpeedGovernorConfiguration
 
             if (!_checkBoxChangeEnabled[10])
             {
-                if (bitArrayVal.Get(4) == true)
+                if (optionBits.Get(4) == true)
                 {
                     cbExtspeedInput.Checked = true;
                 }
@@ -174,10 +174,7 @@ namespace SpeedGovernorConfiguration
 
             if (!_numericUpDownBoxEditEnabled[27])
             {
-                ushort mask = (ushort) (_advancedoptionVal>>8);
-                Double biasV = mask / 10d;
-                nBiasVolatge.Text =
-                biasV.ToString();
+                nBiasVolatge.Text = ((_advancedoptionVal >> 8) / 10d).ToString();
             }
 
             if (DeviceControllerType == ControllerType.SHSG100 || DeviceControllerType == ControllerType.SMSG100)

@@ -48,8 +48,8 @@ namespace SpeedGovernorConfiguration
                 // example, 16000 / 320 gives 50.0 and -8000 gives -25.0. The result is rounded to
                 // one decimal.
                 double pwmValue = Math.Round(dataArray[0] / 320.0, 1);
-                PerpetuumSoft.Instrumentation.Model.Scale pwmScale = (PerpetuumSoft.Instrumentation.Model.Scale)((Widget)IndicatorWidgetPWM).Instrument.GetByName("Scale2");
-                PerpetuumSoft.Instrumentation.Model.Scale speedScale = (PerpetuumSoft.Instrumentation.Model.Scale)((Widget)this.indicatorWidget_Speed).Instrument.GetByName("Scale2");
+                PerpetuumSoft.Instrumentation.Model.Scale pwmScale = (PerpetuumSoft.Instrumentation.Model.Scale)IndicatorWidgetPWM.Instrument.GetByName("Scale2");
+                PerpetuumSoft.Instrumentation.Model.Scale speedScale = (PerpetuumSoft.Instrumentation.Model.Scale)this.indicatorWidget_Speed.Instrument.GetByName("Scale2");
                 // The scale flips to -100..0 for a negative signal and to 0..100 for a positive
                 // one. At exactly zero it keeps its previous range.
                 if (pwmValue < 0)
@@ -77,10 +77,10 @@ namespace SpeedGovernorConfiguration
                 this.indicatorWidget_Speed.Value = Math.Round((double)dataArray[0] / 10.0, 1);
             }
 
-            bool bPID = false;
-            bool bSpeedSelection = false;
-            bool bDroop = false;
-            bool bExtTrim = false;
+            bool pidSet2Active = false;
+            bool speed2Active = false;
+            bool speed3Active = false;
+            bool idleSpeedActive = false;
             bool dualFuelActive = false;
 
             this.IndicatorWidgetPWM.SliderName = "Slider3";
@@ -106,7 +106,7 @@ namespace SpeedGovernorConfiguration
             if (this.DeviceControllerType != ControllerType.SG105)
             {
                 indicatorWidget_Speed.Value = dataArray[2];
-                IndicatorWidgetPWM.Value = (int)dataArray[2];
+                IndicatorWidgetPWM.Value = dataArray[2];
                 textBoxRequestedSpeed.Text = dataArray[2].ToString("0");
                 textBoxRequestedSpeed1.Text = dataArray[2].ToString("0");
             }
@@ -114,8 +114,8 @@ namespace SpeedGovernorConfiguration
             {
                 // For SG105 the requested speed comes in tenths. The needle gets the integer
                 // quotient (1505 becomes 150), while the text boxes keep one decimal ("150.5").
-                IndicatorWidgetPWM.Value = (int)dataArray[2] / 10;
-                indicatorWidget_Speed.Value = (int)dataArray[2] / 10;
+                IndicatorWidgetPWM.Value = dataArray[2] / 10;
+                indicatorWidget_Speed.Value = dataArray[2] / 10;
                 textBoxRequestedSpeed.Text = (dataArray[2] / 10.0).ToString("0.0");
                 textBoxRequestedSpeed1.Text = (dataArray[2] / 10.0).ToString("0.0");
             }
@@ -140,12 +140,11 @@ namespace SpeedGovernorConfiguration
 
             // SG105 reports the measured speed in tenths, so the chart and its title get 52.3 for 523.
             _realSpeed = (dataArray[1] & 0x0FFF) / (this.DeviceControllerType == ControllerType.SG105 ? 10.0 : 1.0);
-            int BottomLimit = 0;
             // The chart centre is the requested speed rounded to the nearest hundred: "1523" gives
             // 1500, and "1550.0" gives 1600 because Math.Round rounds half to even (15.5 becomes
             // 16). This parses the text set just above, so it relies on those boxes always holding
             // a number. Convert.ToInt16 throws once the requested speed passes about 3,276,749.
-            BottomLimit = Convert.ToInt16((Math.Round(Convert.ToDouble(textBoxRequestedSpeed.Text) / 100))) * 100;
+            int chartCenter = Convert.ToInt16((Math.Round(Convert.ToDouble(textBoxRequestedSpeed.Text) / 100))) * 100;
 
             speedChart.ChartAreas[0].AxisY.Title = "Speed " + this._realSpeed.ToString() + " RPM";
 
@@ -156,8 +155,8 @@ namespace SpeedGovernorConfiguration
             if (this.radioButton_Zoom100.Checked)
             {
                 speedChart.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-                speedChart.ChartAreas[0].AxisY.Minimum = Convert.ToDouble(BottomLimit - 100);
-                speedChart.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(BottomLimit + 100);
+                speedChart.ChartAreas[0].AxisY.Minimum = Convert.ToDouble(chartCenter - 100);
+                speedChart.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(chartCenter + 100);
 
                 speedChart.ChartAreas[0].AxisY.MajorTickMark.Interval = 20;
                 speedChart.ChartAreas[0].AxisY.MajorGrid.Interval = 20;
@@ -166,8 +165,8 @@ namespace SpeedGovernorConfiguration
             else if (this.radioButton_Zoom50.Checked)
             {
                 speedChart.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-                speedChart.ChartAreas[0].AxisY.Minimum = Convert.ToDouble(BottomLimit - 50);
-                speedChart.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(BottomLimit + 50);
+                speedChart.ChartAreas[0].AxisY.Minimum = Convert.ToDouble(chartCenter - 50);
+                speedChart.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(chartCenter + 50);
 
                 speedChart.ChartAreas[0].AxisY.MajorTickMark.Interval = 10;
                 speedChart.ChartAreas[0].AxisY.MajorGrid.Interval = 10;
@@ -177,8 +176,8 @@ namespace SpeedGovernorConfiguration
             else if (this.radioButton_Zoom20.Checked)
             {
                 speedChart.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-                speedChart.ChartAreas[0].AxisY.Minimum = Convert.ToDouble(BottomLimit - 20);
-                speedChart.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(BottomLimit + 20);
+                speedChart.ChartAreas[0].AxisY.Minimum = Convert.ToDouble(chartCenter - 20);
+                speedChart.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(chartCenter + 20);
 
                 speedChart.ChartAreas[0].AxisY.MajorTickMark.Interval = 5;
                 speedChart.ChartAreas[0].AxisY.MajorGrid.Interval = 5;
@@ -265,7 +264,7 @@ namespace SpeedGovernorConfiguration
                 // X is the number of seconds since _startTime, which is kept in milliseconds,
                 // truncated to three decimals. For example, 12345 ms gives 12.345.
                 this._speedHistoryXQueue.Enqueue(Truncate((double)((decimal)DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond - this._startTime) / 1000, 3));
-                this._speedHistoryQueue.Enqueue((double)this._realSpeed);
+                this._speedHistoryQueue.Enqueue(this._realSpeed);
 
                 this.speedChart.Series["SeriesSpeed"].Points.DataBindXY(this._speedHistoryXQueue.ToArray(), this._speedHistoryQueue.ToArray());
 
@@ -291,7 +290,7 @@ namespace SpeedGovernorConfiguration
                     RecordCounter++;
                     // The file recording stops by itself after 2000 lines. The writer is closed
                     // here, so it must be reopened before recording to file again.
-                    if (RecordCounter >= 2000) //Stoping recording.
+                    if (RecordCounter >= 2000) //Stopping recording.
                     {
                         RecWR_ON = false;
                         RecordWriter.Close();
@@ -354,7 +353,7 @@ namespace SpeedGovernorConfiguration
                 }
                 else
                 {
-                    bPID = true;
+                    pidSet2Active = true;
                     if (groupBoxPid1.Text != "Speed PID 2") { groupBoxPid1.Text = "Speed PID 2"; }
                     if (groupBoxPid2.Text != "Position PID 2") { groupBoxPid2.Text = "Position PID 2"; }
                     if (labelSpeedPidConfig.Text != "Speed PID 2") { labelSpeedPidConfig.Text = "Speed PID 2"; }
@@ -390,7 +389,7 @@ namespace SpeedGovernorConfiguration
                     }
                     else // Position PID active
                     {
-                        bPID = true;
+                        pidSet2Active = true;
                         numericUpDownPidDerivative1.BackColor = System.Drawing.Color.White;
                         numericUpDownPidGain1.BackColor = System.Drawing.Color.White;
                         numericUpDownPidIntegrator1.BackColor = System.Drawing.Color.White;
@@ -498,13 +497,13 @@ namespace SpeedGovernorConfiguration
                         if (comboBoxPositionMode.SelectedIndex > 0)
                         {
                             textBoxSpeed2.Text = "Active";
-                            ((PerpetuumSoft.Instrumentation.Model.Label)((Widget)IndicatorWidgetPWM).Instrument.GetByName("Label2")).Text = "POS";
-                            ((PerpetuumSoft.Instrumentation.Model.Label)((Widget)this.indicatorWidget_Speed).Instrument.GetByName("Label2")).Text = "POS";
+                            ((PerpetuumSoft.Instrumentation.Model.Label)IndicatorWidgetPWM.Instrument.GetByName("Label2")).Text = "POS";
+                            ((PerpetuumSoft.Instrumentation.Model.Label)this.indicatorWidget_Speed.Instrument.GetByName("Label2")).Text = "POS";
                             LabelSpeed2.Text = "Position Mode";
                         }
                         // These flags feed the wiring-diagram choice below and are cleared again
                         // once it has been made.
-                        bSpeedSelection = true;
+                        speed2Active = true;
 
 
                         // On SG101, speed 2 being active means dual fuel. The flag stops the "Dual
@@ -525,7 +524,7 @@ namespace SpeedGovernorConfiguration
                             numericUpDownSpeed3.BackColor = System.Drawing.Color.LightGreen;
                         }
                         numericUpDownIdleSpeed.BackColor = System.Drawing.Color.White;
-                        bDroop = true;
+                        speed3Active = true;
                         break;
 
                     case 0x0040:
@@ -534,7 +533,7 @@ namespace SpeedGovernorConfiguration
                         numericUpDownSpeed3.BackColor = System.Drawing.Color.White;
 
                         numericUpDownIdleSpeed.BackColor = System.Drawing.Color.LightGreen;
-                        bExtTrim = true;
+                        idleSpeedActive = true;
                         break;
 
                     default:
@@ -547,32 +546,32 @@ namespace SpeedGovernorConfiguration
                     {
                         if (this.DeviceControllerType != ControllerType.SG105)
                         {
-                            PerpetuumSoft.Instrumentation.Model.Label actuatorPosLabel = (PerpetuumSoft.Instrumentation.Model.Label)((Widget)this.IndicatorWidgetPWM).Instrument.GetByName("Label2");
-                            PerpetuumSoft.Instrumentation.Model.Label currentLabel = (PerpetuumSoft.Instrumentation.Model.Label)((Widget)this.indicatorWidget_Speed).Instrument.GetByName("Label2");
+                            PerpetuumSoft.Instrumentation.Model.Label pwmWidgetLabel = (PerpetuumSoft.Instrumentation.Model.Label)this.IndicatorWidgetPWM.Instrument.GetByName("Label2");
+                            PerpetuumSoft.Instrumentation.Model.Label speedWidgetLabel = (PerpetuumSoft.Instrumentation.Model.Label)this.indicatorWidget_Speed.Instrument.GetByName("Label2");
 
                             // On SG100 and SG200 in position mode, the label is left alone while
                             // speed 2 is active, so the "POS" text set above stays.
                             if (this.DeviceControllerType == ControllerType.SG100 || this.DeviceControllerType == ControllerType.SG200)
                             {
-                                String position = textBoxSpeed2.Text.ToString().Trim();
+                                String speed2Status = textBoxSpeed2.Text.Trim();
                                 if (comboBoxPositionMode.SelectedIndex > 0)
                                 {
-                                    if (!position.Equals("Active"))
+                                    if (!speed2Status.Equals("Active"))
                                     {
-                                        actuatorPosLabel.Text = "PWM";
-                                        currentLabel.Text = "PWM";
+                                        pwmWidgetLabel.Text = "PWM";
+                                        speedWidgetLabel.Text = "PWM";
                                     }
                                 }
                                 else
                                 {
-                                    actuatorPosLabel.Text = "PWM";
-                                    currentLabel.Text = "PWM";
+                                    pwmWidgetLabel.Text = "PWM";
+                                    speedWidgetLabel.Text = "PWM";
                                 }
                             }
                             else
                             {
-                                actuatorPosLabel.Text = "PWM";
-                                currentLabel.Text = "PWM";
+                                pwmWidgetLabel.Text = "PWM";
+                                speedWidgetLabel.Text = "PWM";
                             }
                         }
                     }
@@ -589,9 +588,9 @@ namespace SpeedGovernorConfiguration
                             else
                             { LabelInstr = "Pos"; }
                         }
-                        ((PerpetuumSoft.Instrumentation.Model.Label)((Widget)this.IndicatorWidgetPWM).Instrument.GetByName("Label2")).Text = LabelInstr;
+                        ((PerpetuumSoft.Instrumentation.Model.Label)this.IndicatorWidgetPWM.Instrument.GetByName("Label2")).Text = LabelInstr;
 
-                        ((PerpetuumSoft.Instrumentation.Model.Label)((Widget)this.indicatorWidget_Speed).Instrument.GetByName("Label2")).Text = LabelInstr;
+                        ((PerpetuumSoft.Instrumentation.Model.Label)this.indicatorWidget_Speed.Instrument.GetByName("Label2")).Text = LabelInstr;
                     }
 
                     if (this.DeviceControllerType == ControllerType.SG101)
@@ -644,19 +643,19 @@ namespace SpeedGovernorConfiguration
                 {
                     UpdateWiringImage("CAN", DeviceControllerType);
                 }
-                else if (bSpeedSelection)
+                else if (speed2Active)
                 {
                     UpdateWiringImage("Speed2", DeviceControllerType);
                 }
-                else if (bDroop)
+                else if (speed3Active)
                 {
                     UpdateWiringImage("Speed3", DeviceControllerType);
                 }
-                else if (bPID)
+                else if (pidSet2Active)
                 {
                     UpdateWiringImage("Gain", DeviceControllerType);
                 }
-                else if (bExtTrim)
+                else if (idleSpeedActive)
                 {
                     UpdateWiringImage("Idle", DeviceControllerType);
                 }
@@ -665,18 +664,18 @@ namespace SpeedGovernorConfiguration
                     UpdateWiringImage("Standard", DeviceControllerType);
                 }
 
-                bExtTrim = bDroop = bPID = bSpeedSelection = false;
+                idleSpeedActive = speed3Active = pidSet2Active = speed2Active = false;
             }
 
-            int BaseNo;
+            int positionModeNumber;
             // Because && binds tighter than ||, the voltage field is shown either when the
             // position mode text starts with a digit and (bit 0x0004 of _speedSelection is set or
             // that digit is above zero), or when an external trim input at index 1 is used on its
             // own.
             if ((comboBoxPositionMode.SelectedIndex >= 0) &&
               (comboBoxPositionMode.Text.Substring(0, 1).Trim().Equals("")) == false &&
-              int.TryParse(comboBoxPositionMode.Text.Substring(0, 1), out BaseNo) &&
-              (((_speedSelection & 0x0004) != 0) || BaseNo > 0) ||
+              int.TryParse(comboBoxPositionMode.Text.Substring(0, 1), out positionModeNumber) &&
+              (((_speedSelection & 0x0004) != 0) || positionModeNumber > 0) ||
               (CheckBoxExtTrim.Checked && comboBoxExtSpeedInput.SelectedIndex == 1))
             {
                 //Speed Control Voltage
@@ -740,7 +739,7 @@ namespace SpeedGovernorConfiguration
                 labelSpeedControlVoltage1.ForeColor = System.Drawing.Color.Gray;
             }
 
-            if (DeviceControllerType == ControllerType.SG300 && this._firmwareVersion >= 0x39F)
+            if (DeviceControllerType == ControllerType.SG300 && this._firmwareVersion >= 927)
             {
                 UInt16 speedSelection = (UInt16)dataArray[5];
                 UInt16 buttonNumberValue = 0;

@@ -233,7 +233,7 @@ namespace SpeedGovernorConfiguration
             
             // Protected parameters are locked again and the menu text returns to its initial
             // wording. The user then has to enable them again after reconnecting.
-            SetChopFrequecy(false, false);
+            SetChopFrequency(false, false);
             enableModificationOfChopFrequencyToolStripMenuItem.Text = "Enable Protected Parameters";
             enableModificationOfChopFrequencyToolStripMenuItem.Enabled = false;
             //Grey the labels  
@@ -338,7 +338,7 @@ namespace SpeedGovernorConfiguration
             SetPid1ConfigStatus(false);
             SetPid2ConfigStatus(false);
 
-            //Reset Controller pramaters
+            //Reset Controller parameters
             nBiasVolatge.Value = 0;
             nFSSpeedTrim.ForeColor = Color.Gray;
             nFSSpeedTrim.Value = 0;
@@ -430,25 +430,25 @@ namespace SpeedGovernorConfiguration
         }
 
 
-        // This method coverts a number containing a decimal from double format to integer by ignoring symbols(".") and multiply by factor 10
+        // This method converts a number containing a decimal from double format to integer by ignoring symbols(".") and multiply by factor 10
         private static string ConvertDoubleToIntegerDigits(string inputText, int digitsAfterPoint)
         {
             // Worked numbers with two digits after the point: "12.5" gives "1250", "12" gives
             // "1200", ".5" gives "50" and "3." gives "300". With "12.345" the padding loop does
             // not run, so "12345" comes back with all its digits kept.
-            string useString = "";
+            string integerDigits = "";
             int lengthAfterPoint;
             // The separator comes from the current culture, so "12,5" is split the same way on a
             // machine that uses a comma as "12.5" is on one that uses a point.
-            char decimalSperator = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-            if (inputText.IndexOf(decimalSperator) > -1)
+            char decimalSeparator = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            if (inputText.IndexOf(decimalSeparator) > -1)
             {
                 // Only the first two parts of the split are read, so the sign and the integer
                 // digits pass through unchanged ahead of the fraction digits.
-                string[] numberDigits = inputText.Split(decimalSperator);
+                string[] numberDigits = inputText.Split(decimalSeparator);
                 if (!string.IsNullOrEmpty(numberDigits[0]))
                 {
-                    useString += numberDigits[0];
+                    integerDigits += numberDigits[0];
                 }
                 if (string.IsNullOrEmpty(numberDigits[1]))
                 {
@@ -456,13 +456,13 @@ namespace SpeedGovernorConfiguration
                 }
                 else
                 {
-                    useString += numberDigits[1];
+                    integerDigits += numberDigits[1];
                     lengthAfterPoint = numberDigits[1].Length;
                 }
             }
             else
             {
-                useString = inputText;
+                integerDigits = inputText;
                 lengthAfterPoint = 0;
             }
 
@@ -470,10 +470,10 @@ namespace SpeedGovernorConfiguration
             // value scaled by a power of ten and written as a plain integer string.
             for (int i = 0; i < digitsAfterPoint - lengthAfterPoint; i++)
             {
-                useString += "0";
+                integerDigits += "0";
             }
 
-            return useString;
+            return integerDigits;
         }
 
         // This enables a numericUpDown Control for editing 
@@ -495,17 +495,17 @@ namespace SpeedGovernorConfiguration
                 return;
             }
 
-            // The numericUpDown Text Box has a tag correspoinding to its index. Retrieve the index from the tag.
-            // This index will be used to to store whether the control has been enabled for edit in _numericUpDownBoxEditEnabled 
-            ushort indexObj;
-            if (!ushort.TryParse(number.Tag.ToString(), out indexObj))
+            // The numericUpDown Text Box has a tag corresponding to its index. Retrieve the index from the tag.
+            // This index will be used to store whether the control has been enabled for edit in _numericUpDownBoxEditEnabled 
+            ushort boxIndex;
+            if (!ushort.TryParse(number.Tag.ToString(), out boxIndex))
             {
                 return;
             }
 
             // The index is used directly as a position in _numericUpDownBoxEditEnabled, so every
             // Tag must be smaller than that array's length.
-            _numericUpDownBoxEditEnabled[indexObj] = true;
+            _numericUpDownBoxEditEnabled[boxIndex] = true;
             // The text on entry is kept so that Leave can tell whether the user really changed the
             // value.
             _inputTextStore = objText.Text;
@@ -542,8 +542,8 @@ namespace SpeedGovernorConfiguration
 
             // Index value is stored as Tag of textBox
             // Try to parse the index value from the tag value. If Tag has not been initialized return false.
-            ushort indexObj;
-            if (!ushort.TryParse(number.Tag.ToString(), out indexObj))
+            ushort boxIndex;
+            if (!ushort.TryParse(number.Tag.ToString(), out boxIndex))
             {
                 return;
             }
@@ -552,14 +552,14 @@ namespace SpeedGovernorConfiguration
             //(if the number text box has not been modified...no validation required)
             if (objText.Text.Equals(_inputTextStore) || objText.Text.Trim().Equals(""))
             {
-                _numericUpDownBoxEditEnabled[indexObj] = false;
+                _numericUpDownBoxEditEnabled[boxIndex] = false;
                 return;
             }
 
             // Check out of range validation on edit box leave
             NumericUpDownBoxRangeValidation(sender, true); 
             
-            _numericUpDownBoxEditEnabled[indexObj] = false;
+            _numericUpDownBoxEditEnabled[boxIndex] = false;
             // Clearing the active control takes focus off the box, so a second Leave does not
             // validate the same entry again.
             ActiveControl=null;
@@ -584,8 +584,8 @@ namespace SpeedGovernorConfiguration
             }
 
             // Numeric Up Down Box has a tag (This is easier than switch) corresponding to its index This is an index distinctly for each control
-            ushort indexObj;
-            if (!ushort.TryParse(number.Tag.ToString(), out indexObj))
+            ushort boxIndex;
+            if (!ushort.TryParse(number.Tag.ToString(), out boxIndex))
             {
                 return;
             }
@@ -600,7 +600,7 @@ namespace SpeedGovernorConfiguration
                 // Moving focus to the PWM widget makes this box raise Leave, and Leave runs the
                 // range validation. This only happens when the entry has been flagged as moused up
                 // for this index.
-                if (_numericUpDownBoxMousedUp[indexObj])
+                if (_numericUpDownBoxMousedUp[boxIndex])
                 {
                     IndicatorWidgetPWM.Focus();
                 } 
@@ -610,7 +610,7 @@ namespace SpeedGovernorConfiguration
                 // The keystroke filter depends on the parameter index. The numeric arguments
                 // differ from group to group. Indexes not listed, such as 22, 26 and 29 to 33, get
                 // no filtering on key press.
-                switch (indexObj)
+                switch (boxIndex)
                 {
                     case 0://prpFunctionsXsdPwmMax
                     case 4: //prpFunctionsXsdPwmMin
@@ -618,19 +618,19 @@ namespace SpeedGovernorConfiguration
                     case 9: //prpPreSettingsLowRangeValue
                         // Integer entries pass the moused-up flag by reference, so the validator
                         // can set the flag that the Enter branch reads above.
-                        NumericTextValidationInteger(number, e, IndicatorWidgetPWM, 4, ref _numericUpDownBoxMousedUp[indexObj]);
+                        NumericTextValidationInteger(number, e, IndicatorWidgetPWM, 4, ref _numericUpDownBoxMousedUp[boxIndex]);
                         break;
                     case 1: //prpFunctionsBWFilTimeConst
                     case 2: //prpFunctionsXsdTimeConst                    
                     case 11://prpIdleRunningIdleMin
                     case 18://prpAltFuelPreSettingsIdleMin
                     case 19://prpAltFuelPreSettingsIdleMax
-                        NumericTextValidationInteger(number, e, IndicatorWidgetPWM, 3, ref _numericUpDownBoxMousedUp[indexObj]);
+                        NumericTextValidationInteger(number, e, IndicatorWidgetPWM, 3, ref _numericUpDownBoxMousedUp[boxIndex]);
                         break;
                     case 3://prpFunctionsXsdOpSpd
                     case 24://prpAltFuelPreSettingsLowDefault
                     case 25://prpAltFuelPreSettingsHighDefault
-                        NumericTextValidationInteger(number, e, IndicatorWidgetPWM, 2, ref _numericUpDownBoxMousedUp[indexObj]);
+                        NumericTextValidationInteger(number, e, IndicatorWidgetPWM, 2, ref _numericUpDownBoxMousedUp[boxIndex]);
                         break;
                     case 8://prpPreSettingsDefaultValue
                         // The default preset value is filtered only on an SG300P. On other
@@ -699,7 +699,7 @@ namespace SpeedGovernorConfiguration
                         // speed selection group box rather than the PWM widget.
                         if (DeviceControllerType == ControllerType.SG300 && _firmwareVersion >= 927)
                         {
-                            NumericTextValidationInteger(number, e, groupBoxSpeedSelection, 4, ref _numericUpDownBoxMousedUp[indexObj]);
+                            NumericTextValidationInteger(number, e, groupBoxSpeedSelection, 4, ref _numericUpDownBoxMousedUp[boxIndex]);
                         }
                         break;
                 }

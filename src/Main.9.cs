@@ -232,7 +232,7 @@ namespace SpeedGovernorConfiguration
             PutWriteSingleRegisterInQueue(71, UpdatedItems.FullLoadCurrentWrite, fullLoad);
         }
 
-        private void buttonIdleLoadCurrentSet_Click(object sender, EventArgs e)
+        private void buttonNoLoadCurrentSet_Click(object sender, EventArgs e)
         {
             ushort noLoad = 0;
             string solenoidText = "";
@@ -431,18 +431,18 @@ namespace SpeedGovernorConfiguration
 
             // Any other tag goes through the extended write together with the current frequency
             // channel.
-            WriteCheckBoxValuesEx(tag,_frequencyChannel1);
+            WriteCheckBoxValuesEx(tag,_frequencyChannelEx);
         }
 
         private void comboBoxCanProtocol_Enter(object sender, EventArgs e)
         {
-            _comboBoxCanProtocolChangable = true;
+            _comboBoxCanProtocolChangeable = true;
             _comboBoxCanProtocolIndex = comboBoxCanProtocol.SelectedIndex;
         }
 
         private void comboBoxCanProtocol_Leave(object sender, EventArgs e)
         {
-            _comboBoxCanProtocolChangable = false;
+            _comboBoxCanProtocolChangeable = false;
         }
 
 
@@ -577,7 +577,7 @@ namespace SpeedGovernorConfiguration
            WriteCheckBoxValues(true, true, true);
         }
 
-        public void SetChopFrequecy(bool enabled, bool IsInit = false)
+        public void SetChopFrequency(bool enabled, bool IsInit = false)
         {
             foreach (Control control in tableLayoutPanelRadios.Controls)
             {
@@ -708,12 +708,12 @@ namespace SpeedGovernorConfiguration
 
         private void comboBoxExtSpeedInput_Enter(object sender, EventArgs e)
         {
-            _comboBoxExtSpeedInputChangable = true;
+            _comboBoxExtSpeedInputChangeable = true;
         }
 
         private void comboBoxExtSpeedInput_Leave(object sender, EventArgs e)
         {
-            _comboBoxExtSpeedInputChangable = false;
+            _comboBoxExtSpeedInputChangeable = false;
         }
 
         private void comboBoxExtSpeedInput_SelectionChangeCommitted(object sender, EventArgs e)
@@ -755,7 +755,7 @@ namespace SpeedGovernorConfiguration
             SetAdvancedOptions(enable);
             SetExProtectedParas(enable);
             SetPid2ConfigStatus(enable);
-            SetChopFrequecy(enable);
+            SetChopFrequency(enable);
         }
 
         private void groupBoxWiring_MouseHover(object sender, EventArgs e)
@@ -782,7 +782,7 @@ namespace SpeedGovernorConfiguration
             _bigWiringPicture.Close();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button_Recording_Click(object sender, EventArgs e)
         {
             RecordingON = !RecordingON;
             if (FirstTimeRecordingON == true)
@@ -809,7 +809,7 @@ namespace SpeedGovernorConfiguration
             speedChart.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
         }
         
-        private void button1_Click_1(object sender, EventArgs e)
+        private void Button_Record_Click(object sender, EventArgs e)
         {
             if (RecWR_ON == false)
             {
@@ -855,14 +855,14 @@ namespace SpeedGovernorConfiguration
 
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void Button_Hist_Reset_Click(object sender, EventArgs e)
         {
             chart_HistRec.ChartAreas[0].AxisX.ScaleView.ZoomReset(0);
             Button_Hist_Reset.Visible = false;
         }
 
 
-        private void button2_Click(object sender, EventArgs e)
+        private void button_LoadHistFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Filter = "XML File|*.rec";

@@ -36,16 +36,16 @@ namespace SpeedGovernorConfiguration
         } //OnHoldingRegisterLscuChanged()
 
         //--------------------------------------------------------------------
-        // OnInputRegisterLscu()
+        // OnInputRegisterLscuChanged()
         //
         //--------------------------------------------------------------------
-        public void OnInputRegisterLscu(ushort[] dataArray)
+        public void OnInputRegisterLscuChanged(ushort[] dataArray)
         {
             if (this.InvokeRequired)
             {
-                BeginInvoke(new BaseTerm.EventHandlerShortArray(OnInputRegisterLscu), new Object[] { dataArray });
+                BeginInvoke(new BaseTerm.EventHandlerShortArray(OnInputRegisterLscuChanged), new Object[] { dataArray });
             }
-        } //OnInputRegisterLscu()
+        } //OnInputRegisterLscuChanged()
 
         //--------------------------------------------------------------------
         // OnModbusInfoChanged()
@@ -229,7 +229,7 @@ namespace SpeedGovernorConfiguration
         }
 
         //-------------------------------------------------------------------------
-        // ModifyControllerView.cs
+        // ModifyControllerView()
         //-------------------------------------------------------------------------
         private void ModifyControllerView(ControllerType aControllerType)
         {
@@ -496,7 +496,7 @@ namespace SpeedGovernorConfiguration
 
             SetPid1ConfigStatus(true);
             SetPid2ConfigStatus(true);
-            SetChopFrequecy(true,true);
+            SetChopFrequency(true,true);
 
             checkBoxRelayConfig.Enabled = false;
             checkBoxCrankSpeed.Enabled = false;

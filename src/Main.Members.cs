@@ -76,16 +76,16 @@ namespace SpeedGovernorConfiguration
         /// one (register 70 bits 8 to 11).
         /// </summary>
         int _frequencyChannel = 0;
-        int _frequencyChannel1 = 0;
+        int _frequencyChannelEx = 0;
 
         bool _overSpeedStatus = false;
         bool _overCurrentStatus = false;
         bool _startUpConfigRegisterSaved = false;
         int _startUpConfigSavedCount = 0;
 
-        bool _comboBoxCanProtocolChangable = false;
+        bool _comboBoxCanProtocolChangeable = false;
         int _comboBoxCanProtocolIndex = -1;
-        bool _comboBoxExtSpeedInputChangable = false;
+        bool _comboBoxExtSpeedInputChangeable = false;
         bool _radioButtonsChangeEnabled = false;
         string _inputTextStore = "";
         uint _activeButtonTag = 0;
@@ -459,7 +459,7 @@ namespace SpeedGovernorConfiguration
             }
             else
             {
-                _frequencyChannel1 = channel;
+                _frequencyChannelEx = channel;
                 WriteCheckBoxValuesEx(NoCheckBoxTag, channel);
             }
         }

@@ -190,7 +190,7 @@ namespace SpeedGovernorConfiguration
             this.groupBoxPid1.TabIndex = 170;
             this.groupBoxPid1.TabStop = false;
             this.groupBoxPid1.Text = "PID Parameters 1";
-            this.groupBoxPid1.Paint += new System.Windows.Forms.PaintEventHandler(this.gppPID1_Paint);
+            this.groupBoxPid1.Paint += new System.Windows.Forms.PaintEventHandler(this.grpPid1_Paint);
             // 
             // tableLayoutPanelPid11
             // 

@@ -98,14 +98,13 @@ namespace SpeedGovernorConfiguration
         {
             InitializeComponent();
             // use Windows defined decimal character
-            System.Globalization.CultureInfo oldCInfo = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
+            System.Globalization.CultureInfo culture = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
             // Only the decimal separator is copied back onto the cloned culture, so number parsing
             // and display follow the Windows setting.
-            System.Globalization.NumberFormatInfo nInfo = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
-            oldCInfo.NumberFormat.NumberDecimalSeparator = nInfo.NumberDecimalSeparator;
+            culture.NumberFormat.NumberDecimalSeparator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             // Must run before any numeric control formats its value; controls created earlier keep
             // the old separator.
-            System.Threading.Thread.CurrentThread.CurrentCulture = oldCInfo;
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 
             this.AutoScroll = true;
             this.AutoSize = true;
@@ -125,12 +124,12 @@ namespace SpeedGovernorConfiguration
             // Compares the usable screen width, less a 20 px margin, with the 800 px design width.
             // For example, a 1280 px working area gives (1280-20)/800 = 1.575.
             sizeRatio = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Width - 20) / processorScreenWidth;
-            double drRatio = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Height / processorScreenHeight;
+            double heightRatio = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Height / processorScreenHeight;
 
-            // Both ratios are forced back to 1, so every "* sizeRatio" and "* drRatio" below
+            // Both ratios are forced back to 1, so every "* sizeRatio" and "* heightRatio" below
             // leaves sizes unchanged. Only the explicit screen-width assignments take effect.
             sizeRatio = 1;
-            drRatio = 1;
+            heightRatio = 1;
             float scaleFontSize = 9.25F;
             float scaleFontSize2 = 9.25F;
             float groupBoxFontSize = 9.75F;
@@ -142,53 +141,53 @@ namespace SpeedGovernorConfiguration
             tabControlMain.Font = new System.Drawing.Font("Microsoft Sans Serif", scaleFontSize, FontStyle.Bold, GraphicsUnit.Point, 0);
             // The tab control width follows the screen directly, 2 px narrower than the working
             // area, whatever the ratio.
-            tabControlMain.Size = new Size(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Width - 2, (int)(tabControlMain.Size.Height * drRatio));
-            tableLayoutPanel100.Size = new Size(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Width - 20, (int)(tableLayoutPanel100.Size.Height * drRatio));
+            tabControlMain.Size = new Size(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Width - 2, (int)(tabControlMain.Size.Height * heightRatio));
+            tableLayoutPanel100.Size = new Size(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Width - 20, (int)(tableLayoutPanel100.Size.Height * heightRatio));
 
-            tableLayoutPanelRightSide.Size = new Size((int)(tableLayoutPanelRightSide.Size.Width * sizeRatio), (int)(tableLayoutPanelRightSide.Size.Height * drRatio));
-            tableLayoutPanel101.Size = new Size((int)(tableLayoutPanel101.Size.Width * sizeRatio), (int)(tableLayoutPanel101.Size.Height * drRatio));
-            tableLayoutPanel104.Size = new Size((int)(tableLayoutPanel104.Size.Width * sizeRatio), (int)(tableLayoutPanel104.Size.Height * drRatio));
+            tableLayoutPanelRightSide.Size = new Size((int)(tableLayoutPanelRightSide.Size.Width * sizeRatio), (int)(tableLayoutPanelRightSide.Size.Height * heightRatio));
+            tableLayoutPanel101.Size = new Size((int)(tableLayoutPanel101.Size.Width * sizeRatio), (int)(tableLayoutPanel101.Size.Height * heightRatio));
+            tableLayoutPanel104.Size = new Size((int)(tableLayoutPanel104.Size.Width * sizeRatio), (int)(tableLayoutPanel104.Size.Height * heightRatio));
             // The width is taken from tableLayoutPanel101, not tableLayoutPanel4, so this panel
             // ends up as wide as panel 101.
-            tableLayoutPanel4.Size = new Size((int)(tableLayoutPanel101.Size.Width * sizeRatio), (int)(tableLayoutPanel4.Size.Height * drRatio));
+            tableLayoutPanel4.Size = new Size((int)(tableLayoutPanel101.Size.Width * sizeRatio), (int)(tableLayoutPanel4.Size.Height * heightRatio));
 
-            tableLayoutPanelOptionsNumerics.Size = new Size((int)(tableLayoutPanelOptionsNumerics.Size.Width * sizeRatio), (int)(tableLayoutPanelOptionsNumerics.Size.Height * drRatio));
-            tableLayoutPanelOptionsCheckBoxes.Size = new Size((int)(tableLayoutPanelOptionsCheckBoxes.Size.Width * sizeRatio), (int)(tableLayoutPanelOptionsCheckBoxes.Size.Height * drRatio));
-            tableLayoutPanelLoadCurrent.Size = new Size((int)(tableLayoutPanelLoadCurrent.Size.Width * sizeRatio), (int)(tableLayoutPanelLoadCurrent.Size.Height * drRatio));
-            flowLayoutPanelCanBus.Size = new Size((int)(flowLayoutPanelCanBus.Size.Width * sizeRatio), (int)(flowLayoutPanelCanBus.Size.Height * drRatio));
-            flowLayoutPanelExtSpeed.Size = new Size((int)(flowLayoutPanelExtSpeed.Size.Width * sizeRatio), (int)(flowLayoutPanelExtSpeed.Size.Height * drRatio));
-            tableLayoutPanelSpeedParas.Size = new Size((int)(tableLayoutPanelSpeedParas.Size.Width * sizeRatio), (int)(tableLayoutPanelSpeedParas.Size.Height * drRatio));
-            tableLayoutPanelPid11.Size = new Size((int)(tableLayoutPanelPid11.Size.Width * sizeRatio), (int)(tableLayoutPanelPid11.Size.Height * drRatio));
-            tableLayoutPanelPid12.Size = new Size((int)(tableLayoutPanelPid12.Size.Width * sizeRatio), (int)(tableLayoutPanelPid12.Size.Height * drRatio));
-            tableLayoutPanelOnlineStatus.Size = new Size((int)(tableLayoutPanelOnlineStatus.Size.Width * sizeRatio), (int)(tableLayoutPanelOnlineStatus.Size.Height * drRatio));
-            tableLayoutPanelRadios.Size = new Size((int)(tableLayoutPanelRadios.Size.Width * sizeRatio), (int)(tableLayoutPanelRadios.Size.Height * drRatio));
-
-
-            tableLayoutPanelSpeedWidget.Size = new Size((int)(tableLayoutPanelSpeedWidget.Size.Width * sizeRatio), (int)(tableLayoutPanelSpeedWidget.Size.Height * drRatio));
-            SpeedGraphTableLayout.Size = new Size((int)(SpeedGraphTableLayout.Size.Width * sizeRatio), (int)(SpeedGraphTableLayout.Size.Height * drRatio));
-            SpeedRecordtablelayout.Size = new Size((int)(SpeedRecordtablelayout.Size.Width * sizeRatio), (int)(SpeedRecordtablelayout.Size.Height * drRatio));
-            tableLayoutPanelExtraConfigurations.Size = new Size(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Width - 20, (int)(tableLayoutPanelExtraConfigurations.Size.Height * drRatio));
-
-            tableLayoutPanelSpeedSelection.Size = new Size((int)(tableLayoutPanelSpeedSelection.Size.Width * sizeRatio), (int)(tableLayoutPanelSpeedSelection.Size.Height * drRatio));
-
-            IndicatorWidgetPWM.ZoomScale = IndicatorWidgetPWM.ZoomScale * drRatio;
-
-            IndicatorWidgetPWM.Size = new Size((int)(IndicatorWidgetPWM.Size.Width * sizeRatio), (int)(IndicatorWidgetPWM.Size.Height * drRatio));
+            tableLayoutPanelOptionsNumerics.Size = new Size((int)(tableLayoutPanelOptionsNumerics.Size.Width * sizeRatio), (int)(tableLayoutPanelOptionsNumerics.Size.Height * heightRatio));
+            tableLayoutPanelOptionsCheckBoxes.Size = new Size((int)(tableLayoutPanelOptionsCheckBoxes.Size.Width * sizeRatio), (int)(tableLayoutPanelOptionsCheckBoxes.Size.Height * heightRatio));
+            tableLayoutPanelLoadCurrent.Size = new Size((int)(tableLayoutPanelLoadCurrent.Size.Width * sizeRatio), (int)(tableLayoutPanelLoadCurrent.Size.Height * heightRatio));
+            flowLayoutPanelCanBus.Size = new Size((int)(flowLayoutPanelCanBus.Size.Width * sizeRatio), (int)(flowLayoutPanelCanBus.Size.Height * heightRatio));
+            flowLayoutPanelExtSpeed.Size = new Size((int)(flowLayoutPanelExtSpeed.Size.Width * sizeRatio), (int)(flowLayoutPanelExtSpeed.Size.Height * heightRatio));
+            tableLayoutPanelSpeedParas.Size = new Size((int)(tableLayoutPanelSpeedParas.Size.Width * sizeRatio), (int)(tableLayoutPanelSpeedParas.Size.Height * heightRatio));
+            tableLayoutPanelPid11.Size = new Size((int)(tableLayoutPanelPid11.Size.Width * sizeRatio), (int)(tableLayoutPanelPid11.Size.Height * heightRatio));
+            tableLayoutPanelPid12.Size = new Size((int)(tableLayoutPanelPid12.Size.Width * sizeRatio), (int)(tableLayoutPanelPid12.Size.Height * heightRatio));
+            tableLayoutPanelOnlineStatus.Size = new Size((int)(tableLayoutPanelOnlineStatus.Size.Width * sizeRatio), (int)(tableLayoutPanelOnlineStatus.Size.Height * heightRatio));
+            tableLayoutPanelRadios.Size = new Size((int)(tableLayoutPanelRadios.Size.Width * sizeRatio), (int)(tableLayoutPanelRadios.Size.Height * heightRatio));
 
 
+            tableLayoutPanelSpeedWidget.Size = new Size((int)(tableLayoutPanelSpeedWidget.Size.Width * sizeRatio), (int)(tableLayoutPanelSpeedWidget.Size.Height * heightRatio));
+            SpeedGraphTableLayout.Size = new Size((int)(SpeedGraphTableLayout.Size.Width * sizeRatio), (int)(SpeedGraphTableLayout.Size.Height * heightRatio));
+            SpeedRecordtablelayout.Size = new Size((int)(SpeedRecordtablelayout.Size.Width * sizeRatio), (int)(SpeedRecordtablelayout.Size.Height * heightRatio));
+            tableLayoutPanelExtraConfigurations.Size = new Size(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Width - 20, (int)(tableLayoutPanelExtraConfigurations.Size.Height * heightRatio));
+
+            tableLayoutPanelSpeedSelection.Size = new Size((int)(tableLayoutPanelSpeedSelection.Size.Width * sizeRatio), (int)(tableLayoutPanelSpeedSelection.Size.Height * heightRatio));
+
+            IndicatorWidgetPWM.ZoomScale = IndicatorWidgetPWM.ZoomScale * heightRatio;
+
+            IndicatorWidgetPWM.Size = new Size((int)(IndicatorWidgetPWM.Size.Width * sizeRatio), (int)(IndicatorWidgetPWM.Size.Height * heightRatio));
 
 
-            tableLayoutPanelActuatorPos.Location = new Point((int)(tableLayoutPanelActuatorPos.Location.X * sizeRatio), (int)(tableLayoutPanelActuatorPos.Location.Y * drRatio));
-            tableLayoutPanelActuatorPos.Size = new Size((int)(tableLayoutPanelActuatorPos.Size.Width * sizeRatio), (int)(tableLayoutPanelActuatorPos.Size.Height * drRatio));
 
-            tableLayoutPanel2.Size = new Size((int)(tableLayoutPanel2.Size.Width * sizeRatio), (int)(tableLayoutPanel2.Size.Height * drRatio));
+
+            tableLayoutPanelActuatorPos.Location = new Point((int)(tableLayoutPanelActuatorPos.Location.X * sizeRatio), (int)(tableLayoutPanelActuatorPos.Location.Y * heightRatio));
+            tableLayoutPanelActuatorPos.Size = new Size((int)(tableLayoutPanelActuatorPos.Size.Width * sizeRatio), (int)(tableLayoutPanelActuatorPos.Size.Height * heightRatio));
+
+            tableLayoutPanel2.Size = new Size((int)(tableLayoutPanel2.Size.Width * sizeRatio), (int)(tableLayoutPanel2.Size.Height * heightRatio));
             comboBoxCanProtocol.Size = new Size((int)(comboBoxCanProtocol.Size.Width * sizeRatio), comboBoxCanProtocol.Size.Height);
             comboBoxExtSpeedInput.Size = new Size((int)(comboBoxExtSpeedInput.Size.Width * sizeRatio), comboBoxExtSpeedInput.Size.Height);
             // The smaller of the two ratios is used, so the gauge keeps its aspect and fits both
             // ways.
-            indicatorWidgetActuatorPosition.ZoomScale = ((sizeRatio > drRatio)) ? indicatorWidgetActuatorPosition.ZoomScale * drRatio : indicatorWidgetActuatorPosition.ZoomScale * sizeRatio;
+            indicatorWidgetActuatorPosition.ZoomScale = ((sizeRatio > heightRatio)) ? indicatorWidgetActuatorPosition.ZoomScale * heightRatio : indicatorWidgetActuatorPosition.ZoomScale * sizeRatio;
             indicatorWidgetActuatorPosition.Location = new Point((int)(indicatorWidgetActuatorPosition.Location.X * sizeRatio), indicatorWidgetActuatorPosition.Location.Y);
-            indicatorWidgetActuatorPosition.Size = new Size((int)(indicatorWidgetActuatorPosition.Size.Width * sizeRatio), (int)(indicatorWidgetActuatorPosition.Size.Height * drRatio));
+            indicatorWidgetActuatorPosition.Size = new Size((int)(indicatorWidgetActuatorPosition.Size.Width * sizeRatio), (int)(indicatorWidgetActuatorPosition.Size.Height * heightRatio));
 
 
             foreach (Control c in tableLayoutPanel2.Controls)
@@ -320,31 +319,31 @@ namespace SpeedGovernorConfiguration
             toolStripStatusLabel_AdvAccess.Font = new System.Drawing.Font("Segoe UI", scaleFontSize, FontStyle.Bold, GraphicsUnit.Point, 0);
 
 
-            double retTopValue = (radioButton_Auto.Top * sizeRatio);
+            double scaledTop = (radioButton_Auto.Top * sizeRatio);
             // Convert.ToInt16 rounds to the nearest even number on a .5 tie and throws if the
             // result is out of Int16 range.
-            radioButton_Auto.Top = Convert.ToInt16(retTopValue);
-            retTopValue = (radioButton_UserDef.Top * sizeRatio);
-            radioButton_UserDef.Top = Convert.ToInt16(retTopValue);
-            retTopValue = (radioButton_Zoom100.Top * sizeRatio);
-            radioButton_Zoom100.Top = Convert.ToInt16(retTopValue);
-            retTopValue = (radioButton_Zoom50.Top * sizeRatio);
-            radioButton_Zoom50.Top = Convert.ToInt16(retTopValue);
-            retTopValue = (radioButton_Zoom20.Top * sizeRatio);
-            radioButton_Zoom20.Top = Convert.ToInt16(retTopValue);
+            radioButton_Auto.Top = Convert.ToInt16(scaledTop);
+            scaledTop = (radioButton_UserDef.Top * sizeRatio);
+            radioButton_UserDef.Top = Convert.ToInt16(scaledTop);
+            scaledTop = (radioButton_Zoom100.Top * sizeRatio);
+            radioButton_Zoom100.Top = Convert.ToInt16(scaledTop);
+            scaledTop = (radioButton_Zoom50.Top * sizeRatio);
+            radioButton_Zoom50.Top = Convert.ToInt16(scaledTop);
+            scaledTop = (radioButton_Zoom20.Top * sizeRatio);
+            radioButton_Zoom20.Top = Convert.ToInt16(scaledTop);
 
-            retTopValue = (radioButton_Hist_Auto.Top * sizeRatio);
-            radioButton_Hist_Auto.Top = Convert.ToInt16(retTopValue);
-            retTopValue = (radioButton_Hist_Userdef.Top * sizeRatio);
-            radioButton_Hist_Userdef.Top = Convert.ToInt16(retTopValue);
-            retTopValue = (radioButton_Hist_Zoom100.Top * sizeRatio);
-            radioButton_Hist_Zoom100.Top = Convert.ToInt16(retTopValue);
-            retTopValue = (radioButton_Hist_Zoom50.Top * sizeRatio);
-            radioButton_Hist_Zoom50.Top = Convert.ToInt16(retTopValue);
-            retTopValue = (radioButton_Hist_Zoom20.Top * sizeRatio);
-            radioButton_Hist_Zoom20.Top = Convert.ToInt16(retTopValue);
+            scaledTop = (radioButton_Hist_Auto.Top * sizeRatio);
+            radioButton_Hist_Auto.Top = Convert.ToInt16(scaledTop);
+            scaledTop = (radioButton_Hist_Userdef.Top * sizeRatio);
+            radioButton_Hist_Userdef.Top = Convert.ToInt16(scaledTop);
+            scaledTop = (radioButton_Hist_Zoom100.Top * sizeRatio);
+            radioButton_Hist_Zoom100.Top = Convert.ToInt16(scaledTop);
+            scaledTop = (radioButton_Hist_Zoom50.Top * sizeRatio);
+            radioButton_Hist_Zoom50.Top = Convert.ToInt16(scaledTop);
+            scaledTop = (radioButton_Hist_Zoom20.Top * sizeRatio);
+            radioButton_Hist_Zoom20.Top = Convert.ToInt16(scaledTop);
 
-            indicatorWidget_Speed.ZoomScale = indicatorWidget_Speed.ZoomScale * drRatio;
+            indicatorWidget_Speed.ZoomScale = indicatorWidget_Speed.ZoomScale * heightRatio;
 
             buttonGain1Down.Size = new Size((int)(buttonGain1Down.Size.Width * sizeRatio), buttonGain1Down.Size.Height);
             buttonGain1Up.Size = new Size((int)(buttonGain1Up.Size.Width * sizeRatio), buttonGain1Up.Size.Height);
@@ -369,8 +368,8 @@ namespace SpeedGovernorConfiguration
             applicationPath = Application.ExecutablePath;
             // Cuts the executable name off its path, keeping the folder with no trailing
             // separator.
-            var currentDir = applicationPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
-            applicationPath = applicationPath.Substring(0, currentDir);
+            var lastSeparatorIndex = applicationPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            applicationPath = applicationPath.Substring(0, lastSeparatorIndex);
             USBPort = new USBClass();
 
             _usbDeviceProperties = new USBClass.DeviceProperties();
@@ -401,7 +400,7 @@ namespace SpeedGovernorConfiguration
             BaseTerm.term.HoldingRegisterSecondPartChanged += OnHoldingRegisterSecondPartChanged;
             BaseTerm.term.InputRegisterChanged += OnInputRegisterChanged;
             BaseTerm.term.HoldingRegisterLscuChanged += OnHoldingRegisterLscuChanged;
-            BaseTerm.term.InputRegisterLscuChanged += OnInputRegisterLscu;
+            BaseTerm.term.InputRegisterLscuChanged += OnInputRegisterLscuChanged;
             BaseTerm.term.SaveLoadInfoChanged += OnSaveLoadInfoChanged;
             BaseTerm.term.HSG100AdvancedHoldingRegisterChanged += OnHSG100AdvancedHoldingRegisterChanged;
             BaseTerm.term.SG300SpeedSelectionRegisterChanged += OnSG300SpeedSelectionRegisterChanged;
@@ -410,7 +409,7 @@ namespace SpeedGovernorConfiguration
 
             // Must run after the event hooks so any OS-based setup is in place before the form is
             // shown.
-            GetOSName();
+            LogOSDetails();
 
             pidDic.Add(0xF7C1, "SG100");
             pidDic.Add(0xF1BC, "SG200");

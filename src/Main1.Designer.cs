@@ -441,7 +441,7 @@ namespace SpeedGovernorConfiguration {
             this.buttonNoLoadCurrentSet.TabStop = false;
             this.buttonNoLoadCurrentSet.Tag = "0";
             this.buttonNoLoadCurrentSet.Text = "Set";
-            this.buttonNoLoadCurrentSet.Click += new System.EventHandler(this.buttonIdleLoadCurrentSet_Click);
+            this.buttonNoLoadCurrentSet.Click += new System.EventHandler(this.buttonNoLoadCurrentSet_Click);
             // 
             // flowLayoutPanelCanBus
             // 

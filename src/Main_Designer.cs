@@ -86,7 +86,7 @@ namespace SpeedGovernorConfiguration {
             this.button_clearPoints.Size = new System.Drawing.Size(50, 50);
             this.button_clearPoints.TabIndex = 12;
             this.button_clearPoints.UseVisualStyleBackColor = true;
-            this.button_clearPoints.Click += new System.EventHandler(this.button_clearPoints_Click_1);
+            this.button_clearPoints.Click += new System.EventHandler(this.button_clearPoints_Click);
             // 
             // speedChart
             // 
@@ -238,7 +238,7 @@ namespace SpeedGovernorConfiguration {
             this.button_LoadHistFlie.Size = new System.Drawing.Size(50, 50);
             this.button_LoadHistFlie.TabIndex = 3;
             this.button_LoadHistFlie.UseVisualStyleBackColor = false;
-            this.button_LoadHistFlie.Click += new System.EventHandler(this.button2_Click);
+            this.button_LoadHistFlie.Click += new System.EventHandler(this.button_LoadHistFile_Click);
             // 
             // Button_Hist_Reset
             // 
@@ -250,7 +250,7 @@ namespace SpeedGovernorConfiguration {
             this.Button_Hist_Reset.TabIndex = 2;
             this.Button_Hist_Reset.UseVisualStyleBackColor = true;
             this.Button_Hist_Reset.Visible = false;
-            this.Button_Hist_Reset.Click += new System.EventHandler(this.button1_Click_2);
+            this.Button_Hist_Reset.Click += new System.EventHandler(this.Button_Hist_Reset_Click);
             // 
             // label_SelectedFile
             // 
