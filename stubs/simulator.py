@@ -47,9 +47,9 @@ def split_frame(buf):
 
 
 class Controller:
-    def __init__(self, a):
-        self.a = a
-        start = HOLDING_HSG if a.type in (1000, 2000, 3000, 4000) else HOLDING
+    def __init__(self, args):
+        self.args = args
+        start = HOLDING_HSG if args.type in (1000, 2000, 3000, 4000) else HOLDING
         self.holding = {50 + i: (start[i] if i < len(start) else 0) for i in range(50)}
         self.t0 = time.time()
         self.frames = 0
@@ -58,9 +58,9 @@ class Controller:
         t, h = time.time() - self.t0, self.holding
         req = h[60]  # speed 1
         speed = max(0, min(0x0FFF, int(req + 6 * math.sin(t * 1.3)) + random.randint(-2, 2)))
-        status = speed | (0x8000 if self.a.over_speed else 0) | (0x2000 if self.a.over_current else 0)
+        status = speed | (0x8000 if self.args.over_speed else 0) | (0x2000 if self.args.over_current else 0)
         live = [16000 + int(1200 * math.sin(t * 0.7)), status, req, 2500 + int(150 * math.sin(t * 0.4)),
-                self.a.firmware, 0, 450 + int(40 * math.sin(t * 0.9)), 455 + int(40 * math.sin(t * 0.3))]
+                self.args.firmware, 0, 450 + int(40 * math.sin(t * 0.9)), 455 + int(40 * math.sin(t * 0.3))]
         return {50 + i: v & 0xFFFF for i, v in enumerate(live)}
 
     def modbus(self, f):
@@ -85,7 +85,7 @@ class Controller:
             return with_crc(bytes(f[:6]))
         if len(f) != 6 or not 1 <= qty <= 125:
             return exc(3)
-        table = self.holding if fc == 3 else ({54: self.a.firmware, 55: self.a.type} if addr == 54 else self.inputs())
+        table = self.holding if fc == 3 else ({54: self.args.firmware, 55: self.args.type} if addr == 54 else self.inputs())
         if any(r not in table for r in range(addr, addr + qty)):
             return exc(2)
         return with_crc(bytes((1, fc, 2 * qty)) + b''.join(struct.pack('>H', table[r]) for r in range(addr, addr + qty)))
@@ -104,7 +104,7 @@ class Hid:
         if cmd == 0x82:
             return [bytes([0] + [n] * 64) for n in range(128)]
         if cmd == 0x10:
-            text = ('type %d fw %d frames %d' % (self.ctl.a.type, self.ctl.a.firmware, self.ctl.frames)).encode()
+            text = ('type %d fw %d frames %d' % (self.ctl.args.type, self.ctl.args.firmware, self.ctl.frames)).encode()
             return [bytes((0, len(text))) + text + bytes(63 - len(text))]
         if cmd == 0x83:
             self.swallow = 128
@@ -148,18 +148,18 @@ def main():
     p.add_argument('--firmware', type=int, default=222)
     p.add_argument('--over-speed', action='store_true')
     p.add_argument('--over-current', action='store_true')
-    a = p.parse_args()
-    folder = os.path.abspath(a.dir)
-    pid = a.pid if a.pid is not None else (SERIAL_PID if a.link == 'serial' else 0xF0C7)
-    ctl = Controller(a)
+    args = p.parse_args()
+    folder = os.path.abspath(args.dir)
+    pid = args.pid if args.pid is not None else (SERIAL_PID if args.link == 'serial' else 0xF0C7)
+    ctl = Controller(args)
     stop = []
     signal.signal(signal.SIGTERM, lambda *_: stop.append(1))
     signal.signal(signal.SIGINT, lambda *_: stop.append(1))
 
-    if a.link == 'serial':
+    if args.link == 'serial':
         master, slave = os.openpty()
         tty.setraw(slave)
-        target, link = a.com, os.path.join(folder, a.com)
+        target, link = args.com, os.path.join(folder, args.com)
         if os.path.islink(link):
             os.remove(link)
         os.symlink(os.ttyname(slave), link)
@@ -170,8 +170,8 @@ def main():
         server.bind('\0' + target[1:])
         server.listen(2)
         sources, client, hid, pending = [server], None, Hid(ctl), b''
-    edit_table(folder, os.getpid(), '%04x %04x %s %s %d' % (VID, pid, a.link, target, os.getpid()))
-    print('READY %s %s' % (a.link, target), flush=True)
+    edit_table(folder, os.getpid(), '%04x %04x %s %s %d' % (VID, pid, args.link, target, os.getpid()))
+    print('READY %s %s' % (args.link, target), flush=True)
 
     deadline = None
     try:
@@ -183,7 +183,7 @@ def main():
                 ready = select.select(sources, [], [], 0.1)[0]
             except InterruptedError:
                 continue
-            if a.link == 'serial' and ready:
+            if args.link == 'serial' and ready:
                 buf = os.read(master, 512)
                 while select.select([master], [], [], 0.02)[0]:  # a frame ends with a pause
                     buf += os.read(master, 512)
@@ -191,7 +191,7 @@ def main():
                 reply = f is not None and ctl.modbus(f)
                 if reply:
                     os.write(master, reply)
-            elif a.link == 'hid':
+            elif args.link == 'hid':
                 if server in ready:
                     if client:
                         client.close()
@@ -212,7 +212,7 @@ def main():
                         client, sources = None, [server]
     finally:
         edit_table(folder, os.getpid())
-        if a.link == 'serial':
+        if args.link == 'serial':
             if os.path.islink(link) and os.readlink(link) == os.ttyname(slave):
                 os.remove(link)
             os.close(master)

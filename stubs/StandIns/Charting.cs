@@ -497,13 +497,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             double x1 = _xLo + (a.X - _plot.Left) / _plot.Width * (_xHi - _xLo), x2 = _xLo + (b.X - _plot.Left) / _plot.Width * (_xHi - _xLo);
             double y1 = _yLo + (_plot.Bottom - a.Y) / _plot.Height * (_yHi - _yLo), y2 = _yLo + (_plot.Bottom - b.Y) / _plot.Height * (_yHi - _yLo);
             if (area.CursorX.IsUserSelectionEnabled && Math.Abs(a.X - b.X) > 2)
-                Select(area, area.AxisX, x1, x2);
+                SelectRange(area, area.AxisX, x1, x2);
             if (area.CursorY.IsUserSelectionEnabled && Math.Abs(a.Y - b.Y) > 2)
-                Select(area, area.AxisY, y1, y2);
+                SelectRange(area, area.AxisY, y1, y2);
             Invalidate();
         }
 
-        private void Select(ChartArea area, Axis axis, double start, double end)
+        private void SelectRange(ChartArea area, Axis axis, double start, double end)
         {
             if (axis.ScaleView.Zoomable)
                 axis.ScaleView.Zoom(start, end);

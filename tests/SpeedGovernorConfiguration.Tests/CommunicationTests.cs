@@ -209,7 +209,7 @@ while True:
             Assert.Equal("0BB800FF7A", ModbusUtility.ByteArrayToString(bytes));
             Assert.Equal(bytes, Main.StringToByteArray(ModbusUtility.ByteArrayToString(bytes)));
 
-            string folder = Path.Combine(Path.GetTempPath(), "tcomm-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "inifile-" + Guid.NewGuid().ToString("N"));
             var ini = new IniFile(Path.Combine(folder, "data", "BaseTerm.ini"));
             try
             {

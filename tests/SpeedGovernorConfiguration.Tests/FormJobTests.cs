@@ -316,7 +316,7 @@ namespace SpeedGovernorConfiguration.Tests
 
         private ushort Register(int address)
         {
-            return _f.Ui(() => _f.Get<ushort[]>("_configRegisterValuesToSave")[address - 50]);
+            return _f.Ui(() => _f.Get<ushort[]>("_configRegisterValuesToSave")[address - UpdatedItems.HoldingRegisterStartId]);
         }
 
         /// <summary>The Y values of a chart's first series.</summary>
@@ -438,12 +438,12 @@ namespace SpeedGovernorConfiguration.Tests
         }
 
         /// <summary>Runs the body with the simulated controller (an SG100 unless told) connected, then disconnects.</summary>
-        private void Connected(Action body, string type = "--type 110", string name = "SG100")
+        private void Connected(Action body, string arguments = "--type 110", string typeName = "SG100")
         {
-            _f.StartSimulator("--link serial --firmware 222 " + type);
+            _f.StartSimulator("--link serial --firmware 222 " + arguments);
             try
             {
-                _f.Eventually(name, () => _f.StatusText("toolStripStatusLabelControllerTypeValue"));
+                _f.Eventually(typeName, () => _f.StatusText("toolStripStatusLabelControllerTypeValue"));
                 _f.Eventually(1500, () => Register(60));
                 body();
             }
