@@ -420,7 +420,7 @@ namespace SpeedGovernorConfiguration
             toolStripStatusLabelControllerTypeValue.Text = theVersionString;
             // The firmware number is shown with two decimals, so 151 becomes "V 1.51".
             toolStripStatusLabelVersionValue.Text = "V " + ConvertDigitsToDouble(data[0], 2);
-            string str = this.Text.ToString();
+            string str = this.Text;
             // The model is appended to the title only once, because a title already containing
             // "SG" is left alone. This title is what other instances compare against.
             if (str.IndexOf("SG") == -1 && str.IndexOf("HSG") == -1)
